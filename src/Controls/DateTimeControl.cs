@@ -40,19 +40,19 @@ namespace ReportTool.Controls
                 // threshold, so these thresholds must match the ones used in Value and HasInput.
                 this._ReportType = value;
 
-                var yearVisible = value >= ReportTypeEnum.Monthly;
+                var yearVisible = value >= ReportTypeEnum.Yearly;
                 YearNumericUpDown.Visible = yearVisible;
                 YearLabel.Visible = yearVisible;
 
-                var monthVisible = value >= ReportTypeEnum.Daily;
+                var monthVisible = value >= ReportTypeEnum.Monthly;
                 MonthNumericUpDown.Visible = monthVisible;
                 MonthLabel.Visible = monthVisible;
 
-                var dayVisible = value >= ReportTypeEnum.Hourly;
+                var dayVisible = value >= ReportTypeEnum.Daily;
                 DayNumericUpDown.Visible = dayVisible;
                 DayLabel.Visible = dayVisible;
 
-                var hourVisible = value >= ReportTypeEnum.Hour;
+                var hourVisible = value >= ReportTypeEnum.Hourly;
                 HourNumericUpDown.Visible = hourVisible;
                 HourLabel.Visible = hourVisible;
             }
@@ -82,7 +82,7 @@ namespace ReportTool.Controls
                 // type that shows only year and month, with 2024 and 3 entered, yields the 1st of
                 // March at the hour field's Minimum.
                 var year = (int)YearNumericUpDown.Minimum;
-                if (this.ReportType >= ReportTypeEnum.Monthly)
+                if (this.ReportType >= ReportTypeEnum.Yearly)
                 {
                     if (YearNumericUpDown.IsNull)
                     {
@@ -94,7 +94,7 @@ namespace ReportTool.Controls
                     }
                 }
                 var month = (int)MonthNumericUpDown.Minimum;
-                if (this.ReportType >= ReportTypeEnum.Daily)
+                if (this.ReportType >= ReportTypeEnum.Monthly)
                 {
                     if (MonthNumericUpDown.IsNull)
                     {
@@ -106,7 +106,7 @@ namespace ReportTool.Controls
                     }
                 }
                 var day = (int)DayNumericUpDown.Minimum;
-                if (this.ReportType >= ReportTypeEnum.Hourly)
+                if (this.ReportType >= ReportTypeEnum.Daily)
                 {
                     if (DayNumericUpDown.IsNull)
                     {
@@ -118,7 +118,7 @@ namespace ReportTool.Controls
                     }
                 }
                 var hour = (int)HourNumericUpDown.Minimum;
-                if (this.ReportType >= ReportTypeEnum.Hour)
+                if (this.ReportType >= ReportTypeEnum.Hourly)
                 {
                     if (HourNumericUpDown.IsNull)
                     {
@@ -171,10 +171,10 @@ namespace ReportTool.Controls
         /// 入力があるかどうか。
         /// （全データ種別が null であれば、入力なしとする。）
         /// </summary>
-        public bool HasInput => (this.ReportType >= ReportTypeEnum.Monthly && !YearNumericUpDown.IsNull)
-            || (this.ReportType >= ReportTypeEnum.Daily && !MonthNumericUpDown.IsNull)
-            || (this.ReportType >= ReportTypeEnum.Hourly && !DayNumericUpDown.IsNull)
-            || (this.ReportType >= ReportTypeEnum.Hour && !HourNumericUpDown.IsNull);
+        public bool HasInput => (this.ReportType >= ReportTypeEnum.Yearly && !YearNumericUpDown.IsNull)
+            || (this.ReportType >= ReportTypeEnum.Monthly && !MonthNumericUpDown.IsNull)
+            || (this.ReportType >= ReportTypeEnum.Daily && !DayNumericUpDown.IsNull)
+            || (this.ReportType >= ReportTypeEnum.Hourly && !HourNumericUpDown.IsNull);
 
         /// <summary>
         /// コンストラクタ

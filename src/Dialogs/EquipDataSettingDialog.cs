@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using ReportTool.Controls.Templates;
 using ReportTool.CustomControls;
+using ReportTool.Enums;
 using ReportTool.Settings;
 
 namespace ReportTool.Dialogs

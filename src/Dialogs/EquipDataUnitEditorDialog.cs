@@ -250,13 +250,13 @@ namespace ReportTool.Dialogs
             {
                 switch (_Series.Configuration)
                 {
-                    case ConfigurationEnum.Ehp:
-                    case ConfigurationEnum.SsEhp:
+                    case ConfigurationEnum._200_Only:
+                    case ConfigurationEnum._50_Only:
                         AeComboBox.AeList = new List<AeEnum>() { AeEnum.AE_200, AeEnum.NOT_M_NET };
                         break;
 
-                    case ConfigurationEnum.Cgw:
-                    case ConfigurationEnum.SsCore:
+                    case ConfigurationEnum._200_With_50_MNET_ON:
+                    case ConfigurationEnum._200_With_50_MNET_OFF:
                         AeComboBox.AeList = new List<AeEnum>();
                         break;
                 }

@@ -590,13 +590,13 @@ namespace ReportTool.Dialogs
                         switch (series.Configuration)
                         {
                             case ConfigurationEnum._200_Only:
-                                return (ae != AeEnum.NONE);
+                                return (ae != AeEnum.AE_200);
                             case ConfigurationEnum._50_Only:
                                 return (ae != AeEnum.EW_50);
                             case ConfigurationEnum._200_With_50_MNET_ON:
                                 return ((ae == AeEnum.EXP4) || (ae == AeEnum.EW_50));
                             case ConfigurationEnum._200_With_50_MNET_OFF:
-                                return ((ae == AeEnum.NONE) || (ae == AeEnum.EW_50));
+                                return ((ae == AeEnum.AE_200) || (ae == AeEnum.EW_50));
                         }
 
                         // A configuration not listed here never marks a unit as disabled.
@@ -615,14 +615,14 @@ namespace ReportTool.Dialogs
                         {
                             case ConfigurationEnum._200_Only:
                             case ConfigurationEnum._50_Only:
-                                // The two single configurations flag every Ae except NONE and
+                                // The two single configurations flag every Ae except AE_200 and
                                 // NOT_M_NET, and the two mixed configurations flag exactly those
                                 // two. For example, under _200_Only an EquipData unit with Ae
                                 // EW_50 is disabled.
-                                return (ae != AeEnum.NONE) && (ae != AeEnum.NOT_M_NET);
+                                return (ae != AeEnum.AE_200) && (ae != AeEnum.NOT_M_NET);
                             case ConfigurationEnum._200_With_50_MNET_ON:
                             case ConfigurationEnum._200_With_50_MNET_OFF:
-                                return (ae == AeEnum.NONE) || (ae == AeEnum.NOT_M_NET);
+                                return (ae == AeEnum.AE_200) || (ae == AeEnum.NOT_M_NET);
                         }
 
                         return false;

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using ReportTool.EventArgs;
 using ReportTool.Utilities;
 using ReportTool.Workers;
 

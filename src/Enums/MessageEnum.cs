@@ -73,7 +73,7 @@ namespace ReportTool.Enums
     E_CsvFileNotFound,
 
     /// <summary>
-    /// ドライブの種類はリムーバブルディスクである必要があります。
+    /// ドライブの種類は固定ディスクである必要があります。
     /// </summary>
     E_DriveTypeIsNotFixed,
 
@@ -163,7 +163,7 @@ namespace ReportTool.Enums
     E_TemplateHasWrong,
 
     /// <summary>
-    /// 用語設定ファイルの内容にミスがあります。
+    /// 取込期間が長すぎます（62日以内）。
     /// </summary>
     E_TermTooLong,
 

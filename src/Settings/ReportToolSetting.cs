@@ -81,7 +81,7 @@ namespace ReportTool.Settings
 
         public void Clear()
         {
-            CsvRootPath = Path.Combine(Path.GetPathRoot(Environment.GetEnvironmentVariable("SystemRoot")), Application.ProductName);
+            CsvRootPath = Path.Combine(Environment.GetEnvironmentVariable("SystemRoot") is string systemRoot ? Path.GetPathRoot(systemRoot) : Environment.GetFolderPath(Environment.SpecialFolder.Personal), Application.ProductName);
             RefTempGraphMaxCount = 6;
         }
 

@@ -207,7 +207,7 @@ namespace ReportTool.Workers
                 value: new Regex(@"^(?<Drive>([A-Z]:)?)\\(?<SerialNo>([0-9A-Za-z]{5}\-[0-9A-Za-z]{3})?)\\OperationalData\\(?<CsvType>(EnergyManagement2)?)\\AE(?<AeNo>([1-4]{0,1})?)\\(?<ExportDate>([0-9]{4}\-[0-9]{2}\-[0-9]{2})?)\\EnergyManagement_5MIN_(?<FromDate>([0-9]{4}\-[0-9]{2}\-[0-9]{2})?)_(?<ToDate>([0-9]{4}\-[0-9]{2}\-[0-9]{2})?)\.csv$")
             );
 
-            if (ae == AeEnum.リファレンス)
+            if (ae == AeEnum.AE_200)
             {
                 // 5分の正規表現（リファレンスHiQ）
                 regList.Add(
@@ -257,7 +257,7 @@ namespace ReportTool.Workers
 
             switch (ae)
             {
-                case AeEnum.リファレンス:
+                case AeEnum.AE_200:
                     // リファレンスのシリアルNo取得
                     if (fileType == FileTypeEnum.IC_5MIN && !string.IsNullOrEmpty(match.Groups["AeNo"].Value))
                     {
@@ -328,7 +328,7 @@ namespace ReportTool.Workers
             Maximum = 2 + (dateCount * 6) + 1; //  予定件数 = 通信確認と情報取得（2件） + (「取込開始（1件） + ファイル作成（1件） + 進捗確認（最大1件） + 取込」のループ（上記の件数 × 日数 × ユニットタイプ（5分ファイルの場合は2機器種類））) + 「取込完了」（1件）
 
             // システム情報XMLを送信（通信確認～情報取得）
-            ConnectionTest(e, targetList);
+            ConnectionTest(e, targetList, c => c.GetAeEnum(Series.Configuration));
             
             // キャンセル処理
             if (CancellationPending)
@@ -422,78 +422,6 @@ namespace ReportTool.Workers
 
                 // プログレスバー更新
                 PerformProgress(1);
-            }
-        }
-        /// <summary>
-        /// 通信確認
-        /// </summary>
-        /// <param name="e">DoWorkEventArgs</param>
-        /// <param name="targetList">対象機器リスト</param>
-        private void ConnectionTest(DoWorkEventArgs e, List<ControllerSetting> targetList)
-        {
-            var createTask = new Func<int, Task>(_ =>
-            {
-                return Task.Factory.StartNew(() =>
-                {
-                    // 対象機器
-                    var target = targetList[_];
-
-                    // AEの種類
-                    var ae = target.GetAeEnum(Series.Configuration);
-
-                    // 対象機器のIPアドレス
-                    var ip = IPAddress.Parse(target.IpAddress);
-
-                    try
-                    {
-                        // 送信情報（ユーザー認証）
-                        if (!SendUserAuthXml(e, ip, target))
-                        {
-                            // 処理を抜ける
-                            return;
-                        }
-
-                        // 待機（1秒）
-                        Thread.Sleep(1000);
-
-                        // 送信情報（システムデータ）
-                        if (!SendSystemDataXml(e, ip, target, ae))
-                        {
-                            // 処理を抜ける
-                            return;
-                        }
-
-                        // 待機（1秒）
-                        Thread.Sleep(1000);
-
-                        // 送信情報（ISツール）
-                        if (!SendISToolXml(e, ip))
-                        {
-                            // 処理を抜ける
-                            return;
-                        }
-
-                        // 待機（1秒）
-                        Thread.Sleep(1000);
-                    }
-                    catch (Exception ex)
-                    {
-                        Exception = ex;
-                    }
-                });
-            });
-
-            var taskList = new Task[targetList.Count];
-
-            // 対象機器ごとにSendを並列処理
-            for (int i = 0; i < targetList.Count; i++)
-            {
-                taskList[i] = createTask(i);
-            }
-
-            // タスク終了まで待機
-            while (!Task.WaitAll(taskList, 250))
-            {
             }
         }
         /// <summary>
@@ -628,7 +556,7 @@ namespace ReportTool.Workers
 
                 switch (target.GetAeEnum(Series.Configuration))
                 {
-                    case AeEnum.リファレンス:
+                    case AeEnum.AE_200:
                         // リファレンス
                         taskList.Add(createAe30minTask.Invoke(i));
                         break;

@@ -89,7 +89,7 @@ namespace ReportTool.Utilities.DataFetcher
                 result[8] = unit.InstallationDate.Value.ToString("yyyy/MM/dd");
             }
 
-            if (_SheetType != SheetTypeEnum.Data || unit.UnitAddress.Ae != AeEnum.A)
+            if (_SheetType != SheetTypeEnum.Data || unit.UnitAddress.Ae != AeEnum.AE_200)
             {
                 return result;
             }

@@ -1,0 +1,9 @@
+namespace ReportTool.Settings
+{
+    /// <summary>
+    /// 設定ファイル
+    /// </summary>
+    public static class SettingFile
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace ReportTool.Utilities
+{
+    /// <summary>
+    /// コントロールのユーティリティ
+    /// </summary>
+    public static class ControlUtility
+    {
+    }
+}
