@@ -106,14 +106,15 @@ namespace ReportTool.Workers
         /// <summary>
         /// 要求を送信し、応答を待つ
         /// </summary>
+        /// <param name="cancellable">キャンセル要求で応答待ちを中止するか（取込完了はキャンセル後も送り切る）</param>
         /// <returns>HTTPステータス200の応答を受け取った場合 true</returns>
-        private bool Send(DoWorkEventArgs e, IPAddress ip, AbstractHttp http)
+        private bool Send(DoWorkEventArgs e, IPAddress ip, AbstractHttp http, bool cancellable = true)
         {
             http.SendRequest(ip);
 
             while (http.StatusCode == 0 && http.Exception == null)
             {
-                if (CancellationPending)
+                if (cancellable && CancellationPending)
                 {
                     http.Cancel();
                     e.Cancel = true;
@@ -300,7 +301,7 @@ namespace ReportTool.Workers
         protected bool SendCompleteCommand(DoWorkEventArgs e, IPAddress ip, int requestId)
         {
             var command = new CompleteCommand(requestId);
-            if (!Send(e, ip, command))
+            if (!Send(e, ip, command, false))
             {
                 return false;
             }

@@ -21,11 +21,11 @@ namespace ReportTool.Tests
             { "CURC", ("570", 21, "EnergyManagementRef", "CU_RefrigerantCharge.csv") },
         };
 
-        /// <summary>Path of a file of that kind and day under the CSV folder, as CsvImportWorker.GetCsvPath lays it out.</summary>
-        public static string PathOf(string csvRoot, string serialNo, string kind, DateTime day)
+        /// <summary>Path of a file of that kind and day under the CSV folder, as CsvImportWorker.GetCsvPath lays it out (in the folder of the import day).</summary>
+        public static string PathOf(string csvRoot, string serialNo, string kind, DateTime day, DateTime? importDay = null)
         {
             var k = Kinds[kind];
-            return Path.Combine(csvRoot, "Data", serialNo, "OperationalData", k.Folder, "AE", day.ToString("yyyy-MM-dd"), string.Format(k.Name, day));
+            return Path.Combine(csvRoot, "Data", serialNo, "OperationalData", k.Folder, "AE", (importDay ?? day).ToString("yyyy-MM-dd"), string.Format(k.Name, day));
         }
 
         /// <summary>A record line: the first column, then the given cells by column index, the rest empty.</summary>
