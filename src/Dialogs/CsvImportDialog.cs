@@ -144,9 +144,11 @@ namespace ReportTool.Dialogs
             this.ImportSource = this._Series.Import.ImportSource;
 
             //画面下
+            // Mono on Linux reports no drive as Removable: the places where removable media are mounted are offered instead.
             var drives = DriveInfo.GetDrives()
                                   .Where(x => x.DriveType == DriveType.Removable)
-                                  .Select(y => y.Name).ToList();
+                                  .Select(y => y.Name)
+                                  .Concat(Path.DirectorySeparatorChar == '/' ? new[] { "/media", Path.Combine("/run/media", Environment.UserName) }.Where(Directory.Exists).SelectMany(Directory.GetDirectories) : new string[0]).ToList();
 
             // The names must be bound before the saved drive is restored, because the SourceDrive
             // setter looks the value up among the combo box items.

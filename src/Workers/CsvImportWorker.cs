@@ -139,7 +139,8 @@ namespace ReportTool.Workers
                         // 取得した全ファイルごとに処理
                         foreach (var source in sources)
                         {
-                            var m = reg.Value.Match(source);
+                            // The expressions are written for Windows paths: elsewhere the path relative to the drive is matched, with its separators as they expect.
+                            var m = reg.Value.Match(Path.DirectorySeparatorChar == '\\' ? source : source.Substring(SourceDrive.TrimEnd('/').Length).Replace('/', '\\'));
                             if (m.Success)
                             {
                                 // CSV格納先パスを取得
