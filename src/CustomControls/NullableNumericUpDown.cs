@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace ReportTool.CustomControls
@@ -11,6 +12,15 @@ namespace ReportTool.CustomControls
         /// 未入力かどうか
         /// </summary>
         public bool IsNull => string.IsNullOrEmpty(Text);
+
+        /// <summary>
+        /// 推奨サイズ（Mono は数ピクセルの高さを返し、自動サイズのレイアウトで潰れるため、その場合は設定された幅と標準の高さ）
+        /// </summary>
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            var size = base.GetPreferredSize(proposedSize);
+            return size.Height < PreferredHeight ? new Size(System.Math.Max(size.Width, Width), PreferredHeight) : size;
+        }
 
         /// <summary>
         /// 値（未入力の場合は null）

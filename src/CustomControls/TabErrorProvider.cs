@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 
@@ -6,8 +7,16 @@ namespace ReportTool.CustomControls
     /// <summary>
     /// タブにエラーを表示するエラープロバイダ
     /// </summary>
+    /// <remarks>
+    /// タブページはタブコントロールの外にアイコンを置けないため、タブの見出しに印を付け、メッセージをツールチップに出す。
+    /// </remarks>
     public class TabErrorProvider : ErrorProvider
     {
+        /// <summary>
+        /// 印を付ける前の見出し
+        /// </summary>
+        private readonly Dictionary<TabPage, string> _MarkedTexts = new Dictionary<TabPage, string>();
+
         public TabErrorProvider()
         {
         }
@@ -28,11 +37,28 @@ namespace ReportTool.CustomControls
         /// <param name="message">エラーメッセージ</param>
         public void SetError(int tabIndex, string message)
         {
-            // タブページの右上隅（ページ内）に表示する
             var tabPage = TargetControl.TabPages[tabIndex];
-            SetIconAlignment(tabPage, ErrorIconAlignment.TopRight);
-            SetIconPadding(tabPage, -20);
-            SetError(tabPage, message);
+            if (!_MarkedTexts.ContainsKey(tabPage))
+            {
+                _MarkedTexts.Add(tabPage, tabPage.Text);
+                tabPage.Text = "× " + tabPage.Text;
+            }
+            tabPage.ToolTipText = message;
+            TargetControl.ShowToolTips = true;
+        }
+
+        /// <summary>
+        /// タブの印を含め、エラー表示をすべて消す
+        /// </summary>
+        public new void Clear()
+        {
+            foreach (var marked in _MarkedTexts)
+            {
+                marked.Key.Text = marked.Value;
+                marked.Key.ToolTipText = string.Empty;
+            }
+            _MarkedTexts.Clear();
+            base.Clear();
         }
     }
 }
