@@ -33,9 +33,9 @@ namespace ReportTool.Tests
         public void ConnectionTestChecksLoginAndSerialNumber(string password, string serial, MessageEnum? error)
         {
             var root = TestEnvironment.Init();
-            using (new ControllerStub("127.0.0.1", Path.Combine(root, "data"), "12345-678"))
+            using (new ControllerStub("127.0.1.1", Path.Combine(root, "data"), "12345-678"))
             {
-                var controller = Controller(new SeriesSetting(), 0, "127.0.0.1", serial, password);
+                var controller = Controller(new SeriesSetting(), 0, "127.0.1.1", serial, password);
                 var worker = new ConnectionTestWorker(controller, AeEnum.AE_200);
                 var result = ControllerStub.Run(worker);
 
@@ -49,9 +49,9 @@ namespace ReportTool.Tests
         public void ConnectionTestRejectsExpansionControllerWithoutMnet()
         {
             var root = TestEnvironment.Init();
-            using (new ControllerStub("127.0.0.2", Path.Combine(root, "data"), "22222-222", "--model AE-50J --use-mnet NOT_USE"))
+            using (new ControllerStub("127.0.1.2", Path.Combine(root, "data"), "22222-222", "--model AE-50J --use-mnet NOT_USE"))
             {
-                var worker = new ConnectionTestWorker(Controller(new SeriesSetting(), 1, "127.0.0.2", "22222-222"), AeEnum.EXP1);
+                var worker = new ConnectionTestWorker(Controller(new SeriesSetting(), 1, "127.0.1.2", "22222-222"), AeEnum.EXP1);
                 ControllerStub.Run(worker);
                 Assert.Equal(MessageEnum.E_ControllerMNETDisabled.GetMessage(), worker.ErrorMessage);
             }
@@ -61,7 +61,7 @@ namespace ReportTool.Tests
         public void ConnectionTestReportsControllerThatDoesNotAnswer()
         {
             TestEnvironment.Init();
-            var worker = new ConnectionTestWorker(Controller(new SeriesSetting(), 0, "127.0.0.9", "12345-678"), AeEnum.AE_200);
+            var worker = new ConnectionTestWorker(Controller(new SeriesSetting(), 0, "127.0.1.9", "12345-678"), AeEnum.AE_200);
             ControllerStub.Run(worker);
             Assert.IsType<WebException>(worker.Exception);
         }
@@ -69,8 +69,8 @@ namespace ReportTool.Tests
         private static (SeriesSetting, EnvironmentSetting) LanImport(string root, DateTime from, DateTime to)
         {
             var series = new SeriesSetting { Configuration = ConfigurationEnum._200_With_50_MNET_ON };
-            Controller(series, 0, "127.0.0.1", "12345-678");
-            Controller(series, 1, "127.0.0.2", "22222-222");
+            Controller(series, 0, "127.0.1.1", "12345-678");
+            Controller(series, 1, "127.0.1.2", "22222-222");
             series.Import.ImportSource = ImportSourceEnum.LAN;
             series.Import.ImportFromDate = from;
             series.Import.ImportToDate = to;
@@ -98,8 +98,8 @@ namespace ReportTool.Tests
             CsvFiles.Write(Path.Combine(data0, "charge.csv"), "CURC", new[] { "151,2024/4/1,12.5,,,,,,,,,,,,,,,,,," });
             WriteData(data1, "IC", days);
 
-            using (new ControllerStub("127.0.0.1", data0, "12345-678"))
-            using (new ControllerStub("127.0.0.2", data1, "22222-222", "--model AE-50J"))
+            using (new ControllerStub("127.0.1.1", data0, "12345-678"))
+            using (new ControllerStub("127.0.1.2", data1, "22222-222", "--model AE-50J"))
             {
                 var (series, environment) = LanImport(root, Day1, Day1.AddDays(1));
                 var worker = new CsvImportWorker(environment, series);
@@ -128,8 +128,8 @@ namespace ReportTool.Tests
         {
             var root = TestEnvironment.Init();
             WriteData(Path.Combine(root, "data0"), "HIQ", Day1);
-            using (new ControllerStub("127.0.0.1", Path.Combine(root, "data0"), "12345-678"))
-            using (new ControllerStub("127.0.0.2", Path.Combine(root, "data1"), "22222-222", "--model AE-50J"))
+            using (new ControllerStub("127.0.1.1", Path.Combine(root, "data0"), "12345-678"))
+            using (new ControllerStub("127.0.1.2", Path.Combine(root, "data1"), "22222-222", "--model AE-50J"))
             {
                 var (series, environment) = LanImport(root, Day1, Day1.AddDays(3));
 
@@ -142,7 +142,7 @@ namespace ReportTool.Tests
                 // Another session left open makes the next import report the controller busy.
                 using (var client = new WebClient())
                 {
-                    Assert.Contains("Result,OK", client.UploadString("http://127.0.0.2/bin/reporttool.mlcg", "Cmd,START\n"));
+                    Assert.Contains("Result,OK", client.UploadString("http://127.0.1.2/bin/reporttool.mlcg", "Cmd,START\n"));
                 }
                 var busy = new CsvImportWorker(environment, series);
                 ControllerStub.Run(busy);
