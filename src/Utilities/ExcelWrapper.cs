@@ -20,8 +20,8 @@ namespace ReportTool.Utilities
             {
                 if (_XlsApplication == null)
                 {
-                    Type excelType = Type.GetTypeFromProgID("Excel.Application");
-                    _XlsApplication = Activator.CreateInstance(excelType);
+                    // Creates Excel by its ProgID through COM on Windows; under Mono, the class marked with that ProgID beside the program.
+                    _XlsApplication = Microsoft.VisualBasic.Interaction.CreateObject("Excel.Application");
                 }
                 return _XlsApplication;
             }
@@ -156,7 +156,7 @@ namespace ReportTool.Utilities
         {
             try
             {
-                if (target != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(target); }
+                if (target != null && System.Runtime.InteropServices.Marshal.IsComObject(target)) { System.Runtime.InteropServices.Marshal.ReleaseComObject(target); }
             }
             finally { target = null; }
         }

@@ -187,5 +187,47 @@ namespace ReportTool.Tests
                 Assert.Equal("帳票ツール Ver.2.10", Field<Label>(dialog, "Info2Label").Text);
             }
         }
+    
+
+        [Fact]
+        public void CsvImportRefusesStartAfterEndAndKeepsValidRange()
+        {
+            TestEnvironment.Init();
+            var series = new SeriesSetting();
+            series.Import.ImportSource = ImportSourceEnum.LAN;
+            series.Import.ImportFromDate = new DateTime(2024, 5, 2);
+            series.Import.ImportToDate = new DateTime(2024, 5, 1);
+            using (var dialog = new CsvImportDialog(series))
+            {
+                dialog.Show();
+                Assert.False(Accept(dialog));
+                Assert.Equal(MessageEnum.E_CombinationWrong.GetMessage("取込開始日", "取込終了日"),
+                    Field<ErrorProvider>(dialog, "errorProvider1").GetError(Field<Label>(dialog, "ImportFromLabel")));
+            }
+
+            series.Import.ImportToDate = new DateTime(2024, 5, 3);
+            using (var dialog = new CsvImportDialog(series))
+            {
+                dialog.Show();
+                Assert.True(Accept(dialog));
+            }
+            Assert.Equal(new DateTime(2024, 5, 3), series.Import.ImportToDate);
+        }
+
+        [Theory]
+        [InlineData(ReportTypeEnum.Yearly, 2024, 1, 1, 0)]
+        [InlineData(ReportTypeEnum.Monthly, 2024, 5, 1, 0)]
+        [InlineData(ReportTypeEnum.Daily, 2024, 5, 17, 0)]
+        [InlineData(ReportTypeEnum.Hourly, 2024, 5, 17, 13)]
+        public void DateFieldsFollowTheReportType(ReportTypeEnum type, int year, int month, int day, int hour)
+        {
+            var control = new Controls.DateTimeControl { ReportType = type, Value = new DateTime(2024, 5, 17, 13, 0, 0) };
+            Assert.Equal(new DateTime(year, month, day, hour, 0, 0), control.Value);
+            Assert.True(control.HasInput);
+
+            control.Value = null;
+            Assert.Null(control.Value);
+            Assert.False(control.HasInput);
+        }
     }
 }
