@@ -26,28 +26,29 @@ namespace ReportTool.Tests
             }
         }
 
-        private static (RefTempExportWorker, string) Export(string root, ReportTypeEnum type, AlgorithmEnum algorithm = AlgorithmEnum.INS)
+        private static (RefTempExportWorker, string) Export(string root, ReportTypeEnum type, AlgorithmEnum algorithm = AlgorithmEnum.INS, int exportHour = 23)
         {
             PlaceTemplates();
             var series = new SeriesSetting { Name = "L1", Configuration = ConfigurationEnum._200_Only };
             series.Controllers[0].SerialNoH = "12345";
             series.Controllers[0].SerialNoL = "678";
             series.Reports.First(r => r.ReportForm == ReportFormEnum.RefTemp).Algorithm = algorithm;
-            series.Exports.First(e => e.ReportForm == ReportFormEnum.RefTemp && e.ReportType == type).ExportDateTime = Day.AddHours(23);
+            series.Exports.First(e => e.ReportForm == ReportFormEnum.RefTemp && e.ReportType == type).ExportDateTime = Day.AddHours(exportHour);
             series.Units.Add(new UnitSetting { ReportForm = ReportFormEnum.RefTemp, ModelType = ModelTypeEnum.HiQ, RoomId = 1, RoomName = "R1", GroupId = 1, GroupName = "G1", UnitAddress = new UnitAddress(AeEnum.AE_200, 1), VisibleStatus = 1 | 2 | 1 << 16 });
             series.Units.Add(new UnitSetting { ReportForm = ReportFormEnum.RefTemp, ModelType = ModelTypeEnum.DU, RoomId = 2, RoomName = "R2", GroupId = 1, GroupName = "G1", UnitAddress = new UnitAddress(AeEnum.AE_200, 2), VisibleStatus = 1 | 8 | 1 << 19 });
             var file = Path.Combine(root, "out.xlsx");
             return (new RefTempExportWorker { Environment = new EnvironmentSetting { CsvRootPath = Path.Combine(root, "csv") }, Series = series, ReportType = type, ExportFile = file }, file);
         }
 
-        private static void WriteCsv(string root)
+        private static void WriteCsv(string root, string firstControlMode = "17")
         {
             var csv = Path.Combine(root, "csv");
             CsvFiles.Write(CsvFiles.PathOf(csv, "12345-678", "HIQ", Day), "HIQ", new[]
             {
-                CsvFiles.Line("HIQ", "2024/5/1 0:00", new Dictionary<int, string> { { 1, "-20.0" }, { 101, "15.0" } }),
+                CsvFiles.Line("HIQ", "2024/5/1 0:00", new Dictionary<int, string> { { 1, "-20.0" }, { 101, "15.0" }, { 151, firstControlMode } }),
                 CsvFiles.Line("HIQ", "2024/5/1 0:05", new Dictionary<int, string> { { 1, "-19.0" }, { 101, "16.0" } }),
                 CsvFiles.Line("HIQ", "2024/5/1 1:00", new Dictionary<int, string> { { 1, "-18.5" }, { 101, "17.0" } }),
+                CsvFiles.Line("HIQ", "2024/5/1 9:00", new Dictionary<int, string> { { 1, "-17.0" } }),
             });
             CsvFiles.Write(CsvFiles.PathOf(csv, "12345-678", "DU", Day), "DU", new[]
             {
@@ -97,6 +98,43 @@ namespace ReportTool.Tests
             var root = TestEnvironment.Init();
             WriteCsv(root);
             var (worker, file) = Export(root, ReportTypeEnum.Daily, algorithm);
+            ControllerStub.Run(worker);
+            using (var book = new XLWorkbook(file))
+            {
+                Assert.Equal(expected, book.Worksheet("庫内温度 (1)").Cell("G9").GetDouble(), 3);
+            }
+        }
+
+        [Theory]
+        [InlineData(ReportTypeEnum.Hourly, 0, "G9", -20.0)]
+        [InlineData(ReportTypeEnum.Hourly, 0, "H9", -19.0)]
+        [InlineData(ReportTypeEnum.Monthly, 0, "G9", -17.0)]
+        public void ColumnsFollowTheReportWindow(ReportTypeEnum type, int exportHour, string cell, double expected)
+        {
+            var root = TestEnvironment.Init();
+            WriteCsv(root);
+            var (worker, file) = Export(root, type, AlgorithmEnum.INS, exportHour);
+            ControllerStub.Run(worker);
+            Assert.Null(worker.Exception);
+            using (var book = new XLWorkbook(file))
+            {
+                Assert.Equal(expected, book.Worksheet("庫内温度 (1)").Cell(cell).GetDouble(), 3);
+            }
+        }
+
+        [Theory]
+        [InlineData("0", EnabledEnum.Enabled, EnabledEnum.Disabled, -20.0)]
+        [InlineData("0", EnabledEnum.Disabled, EnabledEnum.Enabled, -19.0)]
+        [InlineData("97", EnabledEnum.Disabled, EnabledEnum.Enabled, -20.0)]
+        [InlineData("97", EnabledEnum.Enabled, EnabledEnum.Disabled, -19.0)]
+        public void StoppedAndDefrostDataCountOnlyWhenIncluded(string controlMode, EnabledEnum stopped, EnabledEnum defrost, double expected)
+        {
+            var root = TestEnvironment.Init();
+            WriteCsv(root, controlMode);
+            var (worker, file) = Export(root, ReportTypeEnum.Daily);
+            var report = worker.Series.Reports.First(r => r.ReportForm == ReportFormEnum.RefTemp);
+            report.StoppedData = stopped;
+            report.DfData = defrost;
             ControllerStub.Run(worker);
             using (var book = new XLWorkbook(file))
             {
