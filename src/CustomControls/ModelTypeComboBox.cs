@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using System.Linq;
-using System.Windows.Forms;
 using ReportTool.Enums;
 
 namespace ReportTool.CustomControls
@@ -8,15 +6,15 @@ namespace ReportTool.CustomControls
     /// <summary>
     /// 機種選択コンボボックス
     /// </summary>
-    public class ModelTypeComboBox : ComboBox
+    public class ModelTypeComboBox : EnumComboBox<ModelTypeEnum>
     {
         /// <summary>
         /// 選択肢（表示は列挙値の表示文字列）
         /// </summary>
         public List<ModelTypeEnum> ModelTypeList
         {
-            get { return (DataSource as List<KeyValuePair<string, ModelTypeEnum>>)?.Select(e => e.Value).ToList(); }
-            set { DataSource = value?.Select(e => new KeyValuePair<string, ModelTypeEnum>(EnumStringAttribute.GetString(e), e)).ToList(); }
+            get { return Values; }
+            set { Values = value; }
         }
 
         /// <summary>
@@ -24,18 +22,8 @@ namespace ReportTool.CustomControls
         /// </summary>
         public ModelTypeEnum? SelectedModelType
         {
-            get { return SelectedIndex < 0 ? null : (ModelTypeEnum?)SelectedValue; }
-            set
-            {
-                if (value == null || ModelTypeList?.Contains(value.Value) != true)
-                {
-                    SelectedIndex = -1;
-                }
-                else
-                {
-                    SelectedValue = value.Value;
-                }
-            }
+            get { return SelectedEnum; }
+            set { SelectedEnum = value; }
         }
     }
 }

@@ -40,8 +40,6 @@ namespace ExcelStub
 
         internal Worksheet Sheet { get; private set; }
 
-        internal IReadOnlyList<Series> SeriesList => _Series;
-
         /// <summary>The value axis (Type 2) of the primary (1) or secondary (2) group.</summary>
         public Axis Axes(object Type, object AxisGroup = null) => _Axes[AxisGroup == null || AxisGroup == System.Type.Missing ? 1 : Convert.ToInt32(AxisGroup)];
 
