@@ -23,6 +23,28 @@ namespace ReportTool.CustomControls
         }
 
         /// <summary>
+        /// 未入力のまま検証しない（Mono は空の入力欄に現在の値を書き戻すため。Windows では空のままで同じ）
+        /// </summary>
+        protected override void ValidateEditText()
+        {
+            if (!IsNull)
+            {
+                base.ValidateEditText();
+            }
+        }
+
+        /// <summary>
+        /// ユーザーが空にした入力欄は値で埋めない（Mono はフォーカス喪失時にも書き戻すため）
+        /// </summary>
+        protected override void UpdateEditText()
+        {
+            if (!IsNull || !UserEdit)
+            {
+                base.UpdateEditText();
+            }
+        }
+
+        /// <summary>
         /// 値（未入力の場合は null）
         /// </summary>
         public new decimal? Value
@@ -44,6 +66,7 @@ namespace ReportTool.CustomControls
                 }
                 else
                 {
+                    UserEdit = false;
                     base.Value = value.Value;
                     UpdateEditText();
                 }

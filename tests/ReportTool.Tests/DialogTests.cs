@@ -118,6 +118,8 @@ namespace ReportTool.Tests
             Assert.Equal("12345-678", series.Controllers[0].UsbImportSerialNo);
             Assert.Equal("22222-222", series.Controllers[1].UsbImportSerialNo);
             Assert.Equal(ConfigurationEnum._200_With_50_MNET_ON, series.Configuration);
+            // 工事日 left empty stays empty on every controller tab.
+            Assert.All(series.Controllers, c => Assert.Null(c.InstallationDate));
         }
 
         [Fact]
