@@ -149,6 +149,8 @@ namespace ReportTool.Dialogs
                                   .Where(x => x.DriveType == DriveType.Removable)
                                   .Select(y => y.Name)
                                   .Concat(Path.DirectorySeparatorChar == '/' ? new[] { "/media", Path.Combine("/run/media", Environment.UserName) }.Where(Directory.Exists).SelectMany(Directory.GetDirectories) : new string[0]).ToList();
+            // Those folder names are longer than a drive letter: the open list is widened to show them whole.
+            this.SourceDriveComboBox.DropDownWidth = Math.Max(this.SourceDriveComboBox.Width, drives.Select(d => TextRenderer.MeasureText(d, this.SourceDriveComboBox.Font).Width + SystemInformation.VerticalScrollBarWidth).DefaultIfEmpty().Max());
 
             // The names must be bound before the saved drive is restored, because the SourceDrive
             // setter looks the value up among the combo box items.
