@@ -195,7 +195,7 @@ namespace ReportTool.Enums
     W_DisabledUnitExists,
 
     /// <summary>
-    /// テンプレートが脆弱なため、Excelは操作に失敗することあります。
+    /// テンプレートが脆弱なため、Excelは操作に失敗することがあります。
     /// </summary>
     W_DoNotOperateExcel,
   }
