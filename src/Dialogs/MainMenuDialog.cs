@@ -297,9 +297,16 @@ namespace ReportTool.Dialogs
 
                 if (progressDlg.DialogResult == DialogResult.OK)
                 {
-                    // Opens the written file with the program Windows associates with its
-                    // extension. Other results leave the file unopened.
-                    System.Diagnostics.Process.Start(saveDlg.FileName);
+                    // Opens the written file with the program associated with its extension, on
+                    // Linux through xdg-open. Other results leave the file unopened.
+                    if (Path.DirectorySeparatorChar == '/')
+                    {
+                        System.Diagnostics.Process.Start("xdg-open", "\"" + saveDlg.FileName + "\"");
+                    }
+                    else
+                    {
+                        System.Diagnostics.Process.Start(saveDlg.FileName);
+                    }
                 }
             }
         }
@@ -369,7 +376,14 @@ namespace ReportTool.Dialogs
 
                 if (progressDlg.DialogResult == DialogResult.OK)
                 {
-                    System.Diagnostics.Process.Start(saveDlg.FileName);
+                    if (Path.DirectorySeparatorChar == '/')
+                    {
+                        System.Diagnostics.Process.Start("xdg-open", "\"" + saveDlg.FileName + "\"");
+                    }
+                    else
+                    {
+                        System.Diagnostics.Process.Start(saveDlg.FileName);
+                    }
                 }
             }
         }
