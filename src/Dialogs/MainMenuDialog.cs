@@ -297,16 +297,8 @@ namespace ReportTool.Dialogs
 
                 if (progressDlg.DialogResult == DialogResult.OK)
                 {
-                    // Opens the written file with the program associated with its extension, on
-                    // Linux through xdg-open. Other results leave the file unopened.
-                    if (Path.DirectorySeparatorChar == '/')
-                    {
-                        System.Diagnostics.Process.Start("xdg-open", "\"" + saveDlg.FileName + "\"");
-                    }
-                    else
-                    {
-                        System.Diagnostics.Process.Start(saveDlg.FileName);
-                    }
+                    // Other results leave the file unopened.
+                    OpenExportedFile(saveDlg.FileName);
                 }
             }
         }
@@ -376,14 +368,7 @@ namespace ReportTool.Dialogs
 
                 if (progressDlg.DialogResult == DialogResult.OK)
                 {
-                    if (Path.DirectorySeparatorChar == '/')
-                    {
-                        System.Diagnostics.Process.Start("xdg-open", "\"" + saveDlg.FileName + "\"");
-                    }
-                    else
-                    {
-                        System.Diagnostics.Process.Start(saveDlg.FileName);
-                    }
+                    OpenExportedFile(saveDlg.FileName);
                 }
             }
         }
@@ -552,6 +537,20 @@ namespace ReportTool.Dialogs
             Activate();
 
             return result;
+        }
+
+        private void OpenExportedFile(string fileName)
+        {
+            // Opens the written file with the program associated with its extension. On Linux the
+            // file is handed to xdg-open, quoted so that a name with a space stays one argument.
+            if (Path.DirectorySeparatorChar == '/')
+            {
+                System.Diagnostics.Process.Start("xdg-open", "\"" + fileName + "\"");
+            }
+            else
+            {
+                System.Diagnostics.Process.Start(fileName);
+            }
         }
 
         private void SetExportEnabled()
