@@ -220,12 +220,10 @@ namespace ReportTool.Utilities
                 Worksheet retval = null;
                 var after = GetSheet(GetSheetNames().Last<string>());
 
-                if (source.Copy(after))
-                {
-                    retval = xls.ActiveSheet;
-                    retval.Name = name;
-                    _Worksheets.Add(retval);
-                }
+                source.Copy(after);
+                retval = xls.ActiveSheet;
+                retval.Name = name;
+                _Worksheets.Add(retval);
 
                 return retval;
             }
@@ -355,16 +353,16 @@ namespace ReportTool.Utilities
                 finally { ReleaseComObject(charts); }
             }
 
-            public bool Copy(Worksheet after)
+            public void Copy(Worksheet after)
             {
-                return (bool)_XlsWorksheet.GetType().InvokeMember("Copy", System.Reflection.BindingFlags.InvokeMethod,
+                _XlsWorksheet.GetType().InvokeMember("Copy", System.Reflection.BindingFlags.InvokeMethod,
                                                                     null, _XlsWorksheet, new object[] {Type.Missing,
                                                                                                        after._XlsWorksheet});
             }
 
-            public bool Move(Worksheet after)
+            public void Move(Worksheet after)
             {
-                return (bool)_XlsWorksheet.GetType().InvokeMember("Move", System.Reflection.BindingFlags.InvokeMethod,
+                _XlsWorksheet.GetType().InvokeMember("Move", System.Reflection.BindingFlags.InvokeMethod,
                                                                     null, _XlsWorksheet, new object[] {Type.Missing,
                                                                                                        after._XlsWorksheet});
             }
@@ -460,12 +458,16 @@ namespace ReportTool.Utilities
                             seriesCollection.GetType().InvokeMember("Item", System.Reflection.BindingFlags.InvokeMethod,
                                                                     null, seriesCollection, new object[] { i });
 
-                        if (temp.GetType().InvokeMember("Name", System.Reflection.BindingFlags.GetProperty, 
-                                                        null, temp, null).ToString().Contains(item_name))
+                        try
                         {
-                            temp.GetType().InvokeMember("AxisGroup", System.Reflection.BindingFlags.SetProperty,
-                                                                     null, temp, new object[] { 2 });
+                            if (temp.GetType().InvokeMember("Name", System.Reflection.BindingFlags.GetProperty, 
+                                                            null, temp, null).ToString().Contains(item_name))
+                            {
+                                temp.GetType().InvokeMember("AxisGroup", System.Reflection.BindingFlags.SetProperty,
+                                                                         null, temp, new object[] { 2 });
+                            }
                         }
+                        finally { ReleaseComObject(temp); }
                     }
                 }
                 finally { ReleaseComObject(seriesCollection); }

@@ -41,21 +41,20 @@ namespace ExcelStub
 
         public ChartObject ChartObjects(object Index) => new ChartObject(_Charts.First(c => c.Name == (string)Index));
 
-        /// <summary>Copies the sheet (with its charts) after the given sheet and makes the copy active.</summary>
-        public bool Copy(object Before = null, object After = null)
+        /// <summary>Copies the sheet (with its charts) after the given sheet and makes the copy active; returns nothing, as Excel's Copy.</summary>
+        public void Copy(object Before = null, object After = null)
         {
             var after = (Worksheet)After;
             var name = "Copy" + Guid.NewGuid().ToString("N").Substring(0, 20);
             var copy = Sheet.CopyTo(name, after.Sheet.Position + 1);
             var wrapper = Sheets.GetValue(copy, s => new Worksheet(_Workbook, s, _Charts));
             _Workbook.Application.ActiveSheet = wrapper;
-            return true;
         }
 
-        public bool Move(object Before = null, object After = null)
+        /// <summary>Moves the sheet after the given sheet; returns nothing, as Excel's Move.</summary>
+        public void Move(object Before = null, object After = null)
         {
             Sheet.Position = ((Worksheet)After).Sheet.Position + (((Worksheet)After).Sheet.Position > Sheet.Position ? 0 : 1);
-            return true;
         }
 
         public void Activate()
