@@ -146,12 +146,13 @@ namespace ReportTool.Controls
                 {
                     YearNumericUpDown.Value = value.Value.Year;
                     MonthNumericUpDown.Value = value.Value.Month;
-                    DayNumericUpDown.Value = value.Value.Day;
-                    HourNumericUpDown.Value = value.Value.Hour;
 
                     // Keeps the day field within the month just set, so February 2024 gives a
-                    // maximum of 29.
+                    // maximum of 29. Set before the day, which may lie past the previous month's
+                    // maximum.
                     DayNumericUpDown.Maximum = System.DateTime.DaysInMonth(value.Value.Year, value.Value.Month);
+                    DayNumericUpDown.Value = value.Value.Day;
+                    HourNumericUpDown.Value = value.Value.Hour;
                 }
             }
         }

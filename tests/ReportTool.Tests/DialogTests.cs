@@ -230,6 +230,11 @@ namespace ReportTool.Tests
             control.Value = null;
             Assert.Null(control.Value);
             Assert.False(control.HasInput);
+
+            // A day past the end of the month set before is taken, not refused by the earlier month's last day.
+            control.Value = new DateTime(2024, 2, 1, 13, 0, 0);
+            control.Value = new DateTime(2024, 3, 31, 13, 0, 0);
+            Assert.Equal(new DateTime(2024, type >= ReportTypeEnum.Monthly ? 3 : 1, type >= ReportTypeEnum.Daily ? 31 : 1, hour, 0, 0), control.Value);
         }
     }
 }
