@@ -53,6 +53,7 @@ namespace ReportTool.Tests
             CsvFiles.Write(CsvFiles.PathOf(csv, "12345-678", "DU", Day), "DU", new[]
             {
                 CsvFiles.Line("DU", "2024/5/1 0:00", new Dictionary<int, string> { { 2, "4.5" }, { 52, "60" } }),
+                CsvFiles.Line("DU", "2024/5/1 0:05", new Dictionary<int, string> { { 2, "5.0" }, { 52, "50" } }),
             });
         }
 
@@ -62,6 +63,8 @@ namespace ReportTool.Tests
             var root = TestEnvironment.Init();
             WriteCsv(root);
             var (worker, file) = Export(root, ReportTypeEnum.Daily);
+            // EW-50 has no controller in a series of AE-200 only: its row stays without values.
+            worker.Series.Units.Add(new UnitSetting { ReportForm = ReportFormEnum.RefTemp, ModelType = ModelTypeEnum.HiQ, RoomId = 3, RoomName = "R3", GroupId = 1, GroupName = "G1", UnitAddress = new UnitAddress(AeEnum.EW_50, 3) });
             var result = ControllerStub.Run(worker);
 
             Assert.Null(worker.Exception);
@@ -76,6 +79,8 @@ namespace ReportTool.Tests
                 Assert.Equal(-18.5, inside.Cell("H9").GetDouble());
                 Assert.Equal("R2", inside.Cell("A10").GetString());
                 Assert.Equal(4.5, inside.Cell("G10").GetDouble());
+                Assert.Equal("R3", inside.Cell("A11").GetString());
+                Assert.Equal(string.Empty, inside.Cell("G11").GetString());
                 Assert.Equal(15.0, book.Worksheet("外気温度 (1)").Cell("G9").GetDouble());
                 Assert.Equal(60, book.Worksheet("庫内湿度 (1)").Cell("G39").GetDouble());
 
@@ -89,11 +94,11 @@ namespace ReportTool.Tests
         }
 
         [Theory]
-        [InlineData(AlgorithmEnum.INS, -20.0)]
-        [InlineData(AlgorithmEnum.AVE, -19.5)]
-        [InlineData(AlgorithmEnum.MAX, -19.0)]
-        [InlineData(AlgorithmEnum.MIN, -20.0)]
-        public void HourValueFollowsTheAlgorithm(AlgorithmEnum algorithm, double expected)
+        [InlineData(AlgorithmEnum.INS, -20.0, 60)]
+        [InlineData(AlgorithmEnum.AVE, -19.5, 55)]
+        [InlineData(AlgorithmEnum.MAX, -19.0, 60)]
+        [InlineData(AlgorithmEnum.MIN, -20.0, 50)]
+        public void HourValueFollowsTheAlgorithm(AlgorithmEnum algorithm, double expected, double expectedHumidity)
         {
             var root = TestEnvironment.Init();
             WriteCsv(root);
@@ -102,6 +107,8 @@ namespace ReportTool.Tests
             using (var book = new XLWorkbook(file))
             {
                 Assert.Equal(expected, book.Worksheet("庫内温度 (1)").Cell("G9").GetDouble(), 3);
+                // The humidity page takes the humidity's own maximum or minimum, not the humidity at the inside temperature's.
+                Assert.Equal(expectedHumidity, book.Worksheet("庫内湿度 (1)").Cell("G39").GetDouble(), 3);
             }
         }
 

@@ -134,10 +134,10 @@ namespace ReportTool.Utilities.DataFetcher {
                         }
                         break;
                     case AlgorithmEnum.MAX:
-                        humidity = tempList.Where(e => e.GetTemp(address, RefTempItemEnum.InsideTemp).HasValue).OrderByDescending(e => e.GetTemp(address, RefTempItemEnum.InsideTemp)).ThenBy(e => e.TimeStamp).Select(e => e.GetHumidity(address, this.RefTempItem)).FirstOrDefault();
+                        humidity = tempList.Where(e => e.GetHumidity(address, RefTempItemEnum.InsideHumidity).HasValue).OrderByDescending(e => e.GetHumidity(address, RefTempItemEnum.InsideHumidity)).ThenBy(e => e.TimeStamp).Select(e => e.GetHumidity(address, RefTempItemEnum.InsideHumidity)).FirstOrDefault();
                         break;
                     case AlgorithmEnum.MIN:
-						 humidity = tempList.Where(e => e.GetTemp(address, RefTempItemEnum.InsideTemp).HasValue).OrderBy(e => e.GetTemp(address, RefTempItemEnum.InsideTemp)).ThenBy(e => e.TimeStamp).Select(e => e.GetHumidity(address, this.RefTempItem)).FirstOrDefault();
+						 humidity = tempList.Where(e => e.GetHumidity(address, RefTempItemEnum.InsideHumidity).HasValue).OrderBy(e => e.GetHumidity(address, RefTempItemEnum.InsideHumidity)).ThenBy(e => e.TimeStamp).Select(e => e.GetHumidity(address, RefTempItemEnum.InsideHumidity)).FirstOrDefault();
                         break;
                 }
             }

@@ -110,7 +110,8 @@ namespace ReportTool.Utilities.DataFetcher
                     // またはPAC、DUの場合
                     || unit.ModelType == ModelTypeEnum.PAC && e is IcEm5MinCsvUtility
                     || unit.ModelType == ModelTypeEnum.DU && e is DuEm5MinCsvUtility)
-                    // コントローラのシリアル
+                    // コントローラのシリアル（接続先に合うコントローラがない場合は取得しない）
+                    && controller != null
                     && e.SerialNoH == controller.SerialNoH
                     && e.SerialNoL == controller.SerialNoL;
                 });
