@@ -28,7 +28,7 @@ namespace ReportTool.Workers
 		private const string INSPECTION_SHEET_NAME = "点検シート ({0})";
 		private const int UNIT_START_ROW = 13;
 		private static string HOURLY_REPORT_ITEM_NAME = "時間／各種データ";
-		private static string DAILY_REPORT_ITEM_NAME = "時間／各種データ";
+		private static string DAILY_REPORT_ITEM_NAME = "日／各種データ";
 		private static string MONTHLY_REPORT_ITEM_NAME = "月／各種データ";
 
 		public new EnvironmentSetting Environment { get; set; }
@@ -211,11 +211,11 @@ namespace ReportTool.Workers
 						}
 						book.SelectFirstSheet();
 
-						if (this.ExportFile.EndsWith(".xlsx"))
+						if (this.ExportFile.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase))
 						{
 							book.SaveCopyAs(this.ExportFile);
 						}
-						else if (this.ExportFile.EndsWith(".pdf"))
+						else if (this.ExportFile.EndsWith(".pdf", StringComparison.OrdinalIgnoreCase))
 						{
 							book.ExportPdf(this.ExportFile);
 						}
@@ -290,11 +290,11 @@ namespace ReportTool.Workers
 							book.DeleteWorksheet(name);
 						}
 						book.SelectFirstSheet();
-						if (this.ExportFile.EndsWith(".xlsx"))
+						if (this.ExportFile.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase))
 						{
 							book.SaveCopyAs(this.ExportFile);
 						}
-						else if (this.ExportFile.EndsWith(".pdf"))
+						else if (this.ExportFile.EndsWith(".pdf", StringComparison.OrdinalIgnoreCase))
 						{
 							book.ExportPdf(this.ExportFile);
 						}

@@ -428,9 +428,9 @@ namespace ReportTool.Workers
                             templateSheet.DeleteWorksheet(item);
                         }
                         templateSheet.SelectFirstSheet();
-                        if (ExportFile.EndsWith(".xlsx"))
+                        if (ExportFile.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase))
                             templateSheet.SaveCopyAs(ExportFile);
-                        else if (ExportFile.EndsWith(".pdf"))
+                        else if (ExportFile.EndsWith(".pdf", StringComparison.OrdinalIgnoreCase))
                             templateSheet.ExportPdf(ExportFile);
                     }
                 }

@@ -119,6 +119,19 @@ namespace ReportTool.Tests
     
 
         [Fact]
+        public void MonthlyDataSheetHeadsItsColumnsByDay()
+        {
+            var root = TestEnvironment.Init();
+            WriteCsv(root);
+            var (worker, _, file) = Export(root, SheetTypeEnum.Data, ReportTypeEnum.Monthly, Day);
+            ControllerStub.Run(worker);
+            using (var book = new XLWorkbook(file))
+            {
+                Assert.Equal("日／各種データ", book.Worksheet(1).Cell(6, 30).GetString());
+            }
+        }
+
+        [Fact]
         public void YearlySlotsAreMonthsStartingAtEightOnTheFirst()
         {
             var root = TestEnvironment.Init();
