@@ -50,6 +50,7 @@ namespace ReportTool.Utilities.Http
                     if (ex.Status == WebExceptionStatus.ProtocolError)
                     {
                         StatusCode = (int)((HttpWebResponse)ex.Response).StatusCode;
+                        ex.Response.Close();
                     }
                     else
                     {
