@@ -27,19 +27,21 @@ namespace ReportTool.Dialogs
 
         private void CsvRootPathBrowseButton_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog dialog = new FolderBrowserDialog();
-            string path = CsvRootPath;
-            if (!string.IsNullOrEmpty(path) && Directory.Exists(path))
+            using (FolderBrowserDialog dialog = new FolderBrowserDialog())
             {
-                dialog.SelectedPath = path;
-            }
+                string path = CsvRootPath;
+                if (!string.IsNullOrEmpty(path) && Directory.Exists(path))
+                {
+                    dialog.SelectedPath = path;
+                }
 
-            if (dialog.ShowDialog() != DialogResult.OK)
-            {
-                return;
-            }
+                if (dialog.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
 
-            CsvRootPath = dialog.SelectedPath;
+                CsvRootPath = dialog.SelectedPath;
+            }
         }
 
         #endregion // EventHandler

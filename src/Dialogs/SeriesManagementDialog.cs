@@ -87,10 +87,12 @@ namespace ReportTool.Dialogs
             // The new setting reaches the view only on OK, and it joins the shared list only when
             // SetResult rebuilds it.
             var series = new SeriesSetting();
-            var dlg = new SeriesSettingDialog(series);
-            if (dlg.ShowDialog() != DialogResult.OK)
+            using (var dlg = new SeriesSettingDialog(series))
             {
-                return;
+                if (dlg.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
             }
 
             // リストに追加
@@ -113,10 +115,12 @@ namespace ReportTool.Dialogs
             // Edits a copy, so a cancelled edit leaves the row and its original object untouched.
             // On OK the copy replaces the row's Tag and text.
             var series = (SeriesSetting)(item.Tag as SeriesSetting).Clone();
-            var dlg = new SeriesSettingDialog(series);
-            if (dlg.ShowDialog() != DialogResult.OK)
+            using (var dlg = new SeriesSettingDialog(series))
             {
-                return;
+                if (dlg.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
             }
 
             this.ConvertToListViewItem(series, item);

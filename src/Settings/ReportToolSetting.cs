@@ -215,7 +215,7 @@ namespace ReportTool.Settings
             sbDetail.AppendFormat("{0} :", nameof(Environment)).AppendLine();
             sbDetail.AppendLine(StringUtility.Indent(Environment.ToString()));
 
-            sbDetail.AppendFormat("{0} :", nameof(CurrentKey)).AppendLine();
+            sbDetail.AppendFormat("{0} : {1}", nameof(CurrentKey), CurrentKey).AppendLine();
 
             sbDetail.AppendFormat("{0} :", "Series").AppendLine();
             foreach (var item in this.SeriesList)

@@ -98,11 +98,13 @@ namespace ReportTool.Controls.Templates
             controller.Password = this.Password;
             using (ConnectionTestWorker worker = new ConnectionTestWorker(controller, this.Ae))
             {
-                ProgressDialog progress = new ProgressDialog(worker);
-                DialogResult result = progress.ShowDialog();
-                if (result == DialogResult.OK)
+                using (ProgressDialog progress = new ProgressDialog(worker))
                 {
-                    MessageUtility.Show(MessageEnum.I_ConnectionSuccess);
+                    DialogResult result = progress.ShowDialog();
+                    if (result == DialogResult.OK)
+                    {
+                        MessageUtility.Show(MessageEnum.I_ConnectionSuccess);
+                    }
                 }
             }
         }
