@@ -47,6 +47,7 @@ namespace ReportTool.Tests
             {
                 CsvFiles.Line("HIQ", "2024/5/1 0:00", new Dictionary<int, string> { { 1, "-20.0" }, { 101, "15.0" }, { 151, firstControlMode } }),
                 CsvFiles.Line("HIQ", "2024/5/1 0:05", new Dictionary<int, string> { { 1, "-19.0" }, { 101, "16.0" } }),
+                CsvFiles.Line("HIQ", "2024/5/1 0:10", new Dictionary<int, string> { { 1, "-19.5" }, { 101, "18.0" } }),
                 CsvFiles.Line("HIQ", "2024/5/1 1:00", new Dictionary<int, string> { { 1, "-18.5" }, { 101, "17.0" } }),
                 CsvFiles.Line("HIQ", "2024/5/1 9:00", new Dictionary<int, string> { { 1, "-17.0" } }),
             });
@@ -94,11 +95,11 @@ namespace ReportTool.Tests
         }
 
         [Theory]
-        [InlineData(AlgorithmEnum.INS, -20.0, 60)]
-        [InlineData(AlgorithmEnum.AVE, -19.5, 55)]
-        [InlineData(AlgorithmEnum.MAX, -19.0, 60)]
-        [InlineData(AlgorithmEnum.MIN, -20.0, 50)]
-        public void HourValueFollowsTheAlgorithm(AlgorithmEnum algorithm, double expected, double expectedHumidity)
+        [InlineData(AlgorithmEnum.INS, -20.0, 15.0, 60)]
+        [InlineData(AlgorithmEnum.AVE, -19.5, 16.3, 55)]
+        [InlineData(AlgorithmEnum.MAX, -19.0, 18.0, 60)]
+        [InlineData(AlgorithmEnum.MIN, -20.0, 15.0, 50)]
+        public void HourValueFollowsTheAlgorithm(AlgorithmEnum algorithm, double expected, double expectedOutside, double expectedHumidity)
         {
             var root = TestEnvironment.Init();
             WriteCsv(root);
@@ -107,7 +108,8 @@ namespace ReportTool.Tests
             using (var book = new XLWorkbook(file))
             {
                 Assert.Equal(expected, book.Worksheet("庫内温度 (1)").Cell("G9").GetDouble(), 3);
-                // The humidity page takes the humidity's own maximum or minimum, not the humidity at the inside temperature's.
+                // The other pages take their own item's maximum or minimum, not the value at the inside temperature's.
+                Assert.Equal(expectedOutside, book.Worksheet("外気温度 (1)").Cell("G9").GetDouble(), 3);
                 Assert.Equal(expectedHumidity, book.Worksheet("庫内湿度 (1)").Cell("G39").GetDouble(), 3);
             }
         }

@@ -213,15 +213,15 @@ namespace ReportTool.Utilities.DataFetcher
                             .Average();
                         break;
                     case AlgorithmEnum.MAX:
-                        temp = data.Where(e => e.GetTemp(address, RefTempItemEnum.InsideTemp).HasValue)
-                            .OrderByDescending(e => e.GetTemp(address, RefTempItemEnum.InsideTemp))
+                        temp = data.Where(e => e.GetTemp(address, RefTempItem).HasValue)
+                            .OrderByDescending(e => e.GetTemp(address, RefTempItem))
                             .ThenBy(e => e.TimeStamp)
                             .Select(e => e.GetTemp(address, RefTempItem))
                             .FirstOrDefault();
                         break;
                     case AlgorithmEnum.MIN:
-                        temp = data.Where(e => e.GetTemp(address, RefTempItemEnum.InsideTemp).HasValue)
-                            .OrderBy(e => e.GetTemp(address, RefTempItemEnum.InsideTemp))
+                        temp = data.Where(e => e.GetTemp(address, RefTempItem).HasValue)
+                            .OrderBy(e => e.GetTemp(address, RefTempItem))
                             .ThenBy(e => e.TimeStamp)
                             .Select(e => e.GetTemp(address, RefTempItem))
                             .FirstOrDefault();
