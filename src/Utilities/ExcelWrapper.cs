@@ -217,11 +217,10 @@ namespace ReportTool.Utilities
 
             public Worksheet CopyWorksheet(ExcelWrapper xls, Worksheet source, string name)
             {
-                Worksheet retval = null;
                 var after = GetSheet(GetSheetNames().Last<string>());
 
                 source.Copy(after);
-                retval = xls.ActiveSheet;
+                Worksheet retval = xls.ActiveSheet;
                 retval.Name = name;
                 _Worksheets.Add(retval);
 
