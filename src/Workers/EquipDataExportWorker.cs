@@ -82,21 +82,21 @@ namespace ReportTool.Workers
 
 			try
 			{
-				var export = this.Series.Exports.FirstOrDefault(by => by.ReportForm == ReportFormEnum.EquipData && by.ModelType ==
-				                                                      this.ModelType && by.SheetType == this.SheetType && by.ReportType == this.ReportType);
-				var report = this.Series.Reports.FirstOrDefault(ep => ep.ReportForm == ReportFormEnum.EquipData && ep.ModelType == this.ModelType);
-				var display = this.Series.Displays.FirstOrDefault(ex => ex.ReportForm == ReportFormEnum.EquipData && ex.ModelType == this.ModelType && ex.SheetType == this.SheetType);
-				var units1 = this.Series.Units.Where(@if => @if.ReportForm == ReportFormEnum.EquipData && @if.ModelType == ModelType);
+				var export = this.Series.Exports.FirstOrDefault(s => s.ReportForm == ReportFormEnum.EquipData && s.ModelType ==
+				                                                      this.ModelType && s.SheetType == this.SheetType && s.ReportType == this.ReportType);
+				var report = this.Series.Reports.FirstOrDefault(s => s.ReportForm == ReportFormEnum.EquipData && s.ModelType == this.ModelType);
+				var display = this.Series.Displays.FirstOrDefault(s => s.ReportForm == ReportFormEnum.EquipData && s.ModelType == this.ModelType && s.SheetType == this.SheetType);
+				var modelUnits = this.Series.Units.Where(u => u.ReportForm == ReportFormEnum.EquipData && u.ModelType == ModelType);
 
-				if (units1.Count() == 0)
+				if (modelUnits.Count() == 0)
 				{
 					this.ErrorMessage = MessageEnum.E_UnitNotRegistered.GetMessage();
 					return;
 				}
-				var units = units1.Where(@in => @in.IsExport)
-                    .OrderBy(@is => @is.LocationId)
-                    .ThenBy(no => no.UnitAddress.Ae)
-                    .ThenBy(on => on.UnitAddress.Address).ToList();
+				var units = modelUnits.Where(u => u.IsExport)
+                    .OrderBy(u => u.LocationId)
+                    .ThenBy(u => u.UnitAddress.Ae)
+                    .ThenBy(u => u.UnitAddress.Address).ToList();
                 
 				if (units.Count == 0)
 				{
@@ -370,17 +370,17 @@ namespace ReportTool.Workers
 					{
 						for (Int32 index = row - offset; index < 42 - offset; index += 1)
 						{
-							using (var name = sheet.GetCell(11, index))
-							using (var date = sheet.GetCell(11, index + 1))
+							using (var title = sheet.GetCell(11, index))
+							using (var nextTitle = sheet.GetCell(11, index + 1))
 							{
-								name.SetValue(date.GetValue());
-								date.SetValue(String.Empty);
+								title.SetValue(nextTitle.GetValue());
+								nextTitle.SetValue(String.Empty);
 							}
-							using (var phone = sheet.GetCell(12, index))
-							using (var fax = sheet.GetCell(12, index + 1))
+							using (var value = sheet.GetCell(12, index))
+							using (var nextValue = sheet.GetCell(12, index + 1))
 							{
-								phone.SetValue(fax.GetValue());
-								fax.SetValue(String.Empty);
+								value.SetValue(nextValue.GetValue());
+								nextValue.SetValue(String.Empty);
 							}
 						}
 					}

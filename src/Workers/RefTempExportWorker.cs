@@ -179,9 +179,9 @@ namespace ReportTool.Workers
             base.OnDoWork(e);
             try
             {
-                var export = Series.Exports.FirstOrDefault(@as => @as.ReportForm == ReportFormEnum.RefTemp && @as.ReportType == ReportType);
-                var report = Series.Reports.FirstOrDefault(by => by.ReportForm == ReportFormEnum.RefTemp);
-                var unitList = (from @do in Series.Units where @do.ReportForm == ReportFormEnum.RefTemp orderby @do.RoomId, @do.GroupId, @do.UnitAddress.Ae, @do.UnitAddress.Address select @do).ToList();
+                var export = Series.Exports.FirstOrDefault(s => s.ReportForm == ReportFormEnum.RefTemp && s.ReportType == ReportType);
+                var report = Series.Reports.FirstOrDefault(s => s.ReportForm == ReportFormEnum.RefTemp);
+                var unitList = (from u in Series.Units where u.ReportForm == ReportFormEnum.RefTemp orderby u.RoomId, u.GroupId, u.UnitAddress.Ae, u.UnitAddress.Address select u).ToList();
                 if (unitList.Count == 0)
                 {
                     ErrorMessage = MessageEnum.E_UnitNotRegistered.GetMessage();
@@ -222,14 +222,14 @@ namespace ReportTool.Workers
         {
             Dictionary<RefTempItemEnum, List<UnitSetting>> columnDataDic = new Dictionary<RefTempItemEnum, List<UnitSetting>>
             {
-                { RefTempItemEnum.InsideTemp, unitList.Where(qx => qx.ReportRefTempVisible).ToList() },
-                { RefTempItemEnum.OutsideTemp, unitList.Where(ri => ri.ReportOutsideTempVisible).ToList() },
-                { RefTempItemEnum.OptionSensor, unitList.Where(rs => rs.ReportOptionSensorVisible).ToList() },
-                { RefTempItemEnum.InsideHumidity, unitList.Where(rt => rt.ReportRefHumidityVisible).ToList() }
+                { RefTempItemEnum.InsideTemp, unitList.Where(u => u.ReportRefTempVisible).ToList() },
+                { RefTempItemEnum.OutsideTemp, unitList.Where(u => u.ReportOutsideTempVisible).ToList() },
+                { RefTempItemEnum.OptionSensor, unitList.Where(u => u.ReportOptionSensorVisible).ToList() },
+                { RefTempItemEnum.InsideHumidity, unitList.Where(u => u.ReportRefHumidityVisible).ToList() }
             };
 
             Value = 0;
-            Maximum = columnDataDic.Sum(ru => ru.Value.Count);
+            Maximum = columnDataDic.Sum(pair => pair.Value.Count);
 
             List<AbstractCsvUtility> csvList = ReadCsvFiles(export.ExportDateTime);
             if (CancellationPending)
@@ -243,19 +243,19 @@ namespace ReportTool.Workers
                 return;
             }
 
-            RefTempDataFetcher refTempdataFetcher = RefTempDataFetcher.GetInstance(ReportType, Series.Configuration, Series.Controllers, export, report, csvList, export.ExportDateTime);
+            RefTempDataFetcher refTempDataFetcher = RefTempDataFetcher.GetInstance(ReportType, Series.Configuration, Series.Controllers, export, report, csvList, export.ExportDateTime);
             RefHumidityDataFetcher refHumidityDataFetcher = RefHumidityDataFetcher.GetInstance(ReportType, Series.Configuration, Series.Controllers, export, report, csvList, export.ExportDateTime);
 
             using (ExcelWrapper excel = new ExcelWrapper())
             {
                 try
                 {
-                    using (ExcelBook templateSheet = excel.Open(TemplateFile, false))
+                    using (ExcelBook book = excel.Open(TemplateFile, false))
                     {
-                        ExcelSheet dataSheet = templateSheet.GetSheet(DATA_TEMPORARY_SHEET_NAME);
-                        ExcelSheet dataHumidSheet = templateSheet.GetSheet(DATA_HUMIDITY_TEMPORARY_SHEET_NAME);
-                        ExcelSheet template = templateSheet.GetSheet(TemplateSheetName);
-                        ExcelSheet templateHumidity = templateSheet.GetSheet(HumidityTemplateSheetName);
+                        ExcelSheet dataSheet = book.GetSheet(DATA_TEMPORARY_SHEET_NAME);
+                        ExcelSheet dataHumidSheet = book.GetSheet(DATA_HUMIDITY_TEMPORARY_SHEET_NAME);
+                        ExcelSheet template = book.GetSheet(TemplateSheetName);
+                        ExcelSheet templateHumidity = book.GetSheet(HumidityTemplateSheetName);
                         ExcelSheet chartSheet = null;
 
                         SetReportDateTime(dataSheet, export.ExportDateTime);
@@ -263,10 +263,10 @@ namespace ReportTool.Workers
                         SetExportDateTime(dataSheet, DateTime.Now.Date);
                         SetExportDateTime(dataHumidSheet, DateTime.Now.Date);
 
-                        bool hasChart = columnDataDic.Where(rv => rv.Value.Exists(__ => __.GraphRefTempVisible || __.GraphOutsideTempVisible || __.GraphOptionSensorVisible || __.GraphRefHumidityVisible)).Count() > 0;
+                        bool hasChart = columnDataDic.Where(pair => pair.Value.Exists(u => u.GraphRefTempVisible || u.GraphOutsideTempVisible || u.GraphOptionSensorVisible || u.GraphRefHumidityVisible)).Count() > 0;
                         if (hasChart)
                         {
-                            chartSheet = templateSheet.CopyWorksheet(excel, templateSheet.GetSheet(ChartSheetName), CHART_SHEET_NAME);
+                            chartSheet = book.CopyWorksheet(excel, book.GetSheet(ChartSheetName), CHART_SHEET_NAME);
                             // 時間別と日別はレポートで区切りが異なるため
                             using (ExcelWrapper.Range headerRow = chartSheet.GetRange("AU3:BY3"))
                             {
@@ -321,8 +321,8 @@ namespace ReportTool.Workers
                                 {
                                     using (ExcelWrapper.Range dataRange = dataSheet.GetRange($"A{9 + unitPageCount}", $"AK{9 + unitPageCount}"))
                                     {
-                                        refTempdataFetcher.RefTempItem = item;
-                                        dataRange.SetValue(refTempdataFetcher.FetchData(unit));
+                                        refTempDataFetcher.RefTempItem = item;
+                                        dataRange.SetValue(refTempDataFetcher.FetchData(unit));
                                     }
                                 }
 
@@ -330,12 +330,12 @@ namespace ReportTool.Workers
                                 {
                                     if (item == RefTempItemEnum.InsideHumidity)
                                     {
-                                        SheetBreak(excel, templateSheet, templateHumidity, chartSheet, item, unitsPerPage, pageNo);
+                                        SheetBreak(excel, book, templateHumidity, chartSheet, item, unitsPerPage, pageNo);
                                         ClearDataSheetHumidity(dataHumidSheet, unitsPerPage);
                                     }
                                     else
                                     {
-                                        SheetBreak(excel, templateSheet, template, chartSheet, item, unitsPerPage, pageNo);
+                                        SheetBreak(excel, book, template, chartSheet, item, unitsPerPage, pageNo);
                                         ClearDataSheet(dataSheet, unitsPerPage);
                                     }
                                     pageNo++;
@@ -352,12 +352,12 @@ namespace ReportTool.Workers
                             {
                                 if (item == RefTempItemEnum.InsideHumidity)
                                 {
-                                    SheetBreak(excel, templateSheet, templateHumidity, chartSheet, item, unitsPerPage, pageNo);
+                                    SheetBreak(excel, book, templateHumidity, chartSheet, item, unitsPerPage, pageNo);
                                     ClearDataSheetHumidity(dataHumidSheet, unitsPerPage);
                                 }
                                 else
                                 {
-                                    SheetBreak(excel, templateSheet, template, chartSheet, item, unitsPerPage, pageNo);
+                                    SheetBreak(excel, book, template, chartSheet, item, unitsPerPage, pageNo);
                                     ClearDataSheet(dataSheet, unitsPerPage);
                                 }
                             }
@@ -367,10 +367,10 @@ namespace ReportTool.Workers
                             while (index >= 0)
                             {
                                 index = columnDataDic[item].FindIndex(index,
-                                                                   rw => (item == RefTempItemEnum.InsideTemp && rw.GraphRefTempVisible) ||
-                                                                         (item == RefTempItemEnum.OutsideTemp && rw.GraphOutsideTempVisible) ||
-                                                                         (item == RefTempItemEnum.OptionSensor && rw.GraphOptionSensorVisible) ||
-                                                                         (item == RefTempItemEnum.InsideHumidity && rw.GraphRefHumidityVisible));
+                                                                   u => (item == RefTempItemEnum.InsideTemp && u.GraphRefTempVisible) ||
+                                                                        (item == RefTempItemEnum.OutsideTemp && u.GraphOutsideTempVisible) ||
+                                                                        (item == RefTempItemEnum.OptionSensor && u.GraphOptionSensorVisible) ||
+                                                                        (item == RefTempItemEnum.InsideHumidity && u.GraphRefHumidityVisible));
                                 if (index >= 0)
                                 {
                                     using (ExcelWrapper.Cell column = chartSheet.GetCell(rowNo, 41))
@@ -397,11 +397,10 @@ namespace ReportTool.Workers
                         {
                             using (ExcelWrapper.Chart chart = chartSheet.GetChart("グラフ 1"))
                             {
-                                var i = rowNo - 4;
-                                chart.DeleteSeries(i);
+                                chart.DeleteSeries(rowNo - 4);
 
-                                bool hasTemp = columnDataDic.Where(rx => rx.Value.Exists(__ => __.GraphRefTempVisible || __.GraphOutsideTempVisible || __.GraphOptionSensorVisible)).Count() > 0;
-                                bool hasHumid = columnDataDic.Where(ry => ry.Value.Exists(__ => __.GraphRefHumidityVisible)).Count() > 0;
+                                bool hasTemp = columnDataDic.Where(pair => pair.Value.Exists(u => u.GraphRefTempVisible || u.GraphOutsideTempVisible || u.GraphOptionSensorVisible)).Count() > 0;
+                                bool hasHumid = columnDataDic.Where(pair => pair.Value.Exists(u => u.GraphRefHumidityVisible)).Count() > 0;
                                 if (hasTemp && hasHumid)
                                 {
                                     chart.SeriesAxis2("庫内湿度");
@@ -418,20 +417,20 @@ namespace ReportTool.Workers
                                 }
                             }
 
-                            templateSheet.MoveWorksheetToEnd(chartSheet);
+                            book.MoveWorksheetToEnd(chartSheet);
                         }
 
                         foreach (var item in new string[] { DATA_TEMPORARY_SHEET_NAME, DATA_HUMIDITY_TEMPORARY_SHEET_NAME, HOURLY_TEMPLATE_SHEET_NAME, DAILY_TEMPLATE_SHEET_NAME, MONTHLY_TEMPLATE_SHEET_NAME,
                         HOURLY_HUMIDITY_TEMPLATE_SHEET_NAME, DAILY_HUMIDITY_TEMPLATE_SHEET_NAME, MONTHLY_HUMIDITY_TEMPLATE_SHEET_NAME,
                         HOURLY_CHART_SHEET_NAME, DAILY_CHART_SHEET_NAME, MONTHLY_CHART_SHEET_NAME })
                         {
-                            templateSheet.DeleteWorksheet(item);
+                            book.DeleteWorksheet(item);
                         }
-                        templateSheet.SelectFirstSheet();
+                        book.SelectFirstSheet();
                         if (ExportFile.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase))
-                            templateSheet.SaveCopyAs(ExportFile);
+                            book.SaveCopyAs(ExportFile);
                         else if (ExportFile.EndsWith(".pdf", StringComparison.OrdinalIgnoreCase))
-                            templateSheet.ExportPdf(ExportFile);
+                            book.ExportPdf(ExportFile);
                     }
                 }
                 finally
