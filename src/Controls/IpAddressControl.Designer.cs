@@ -24,7 +24,7 @@ namespace ReportTool.Controls
 
         private void InitializeComponent()
         {
-            this.RportSizeFlowLayoutPanel = new System.Windows.Forms.FlowLayoutPanel();
+            this.IpAddressFlowLayoutPanel = new System.Windows.Forms.FlowLayoutPanel();
             this.IpAddress1TextBox = new System.Windows.Forms.TextBox();
             this.IpAddressSeparator1Label = new System.Windows.Forms.Label();
             this.IpAddress2TextBox = new System.Windows.Forms.TextBox();
@@ -32,23 +32,23 @@ namespace ReportTool.Controls
             this.IpAddress3TextBox = new System.Windows.Forms.TextBox();
             this.IpAddressSeparator3Label = new System.Windows.Forms.Label();
             this.IpAddress4TextBox = new System.Windows.Forms.TextBox();
-            this.RportSizeFlowLayoutPanel.SuspendLayout();
+            this.IpAddressFlowLayoutPanel.SuspendLayout();
             this.SuspendLayout();
             // 
-            // RportSizeFlowLayoutPanel
+            // IpAddressFlowLayoutPanel
             // 
-            this.RportSizeFlowLayoutPanel.Controls.Add(this.IpAddress1TextBox);
-            this.RportSizeFlowLayoutPanel.Controls.Add(this.IpAddressSeparator1Label);
-            this.RportSizeFlowLayoutPanel.Controls.Add(this.IpAddress2TextBox);
-            this.RportSizeFlowLayoutPanel.Controls.Add(this.IpAddressSeparator2Label);
-            this.RportSizeFlowLayoutPanel.Controls.Add(this.IpAddress3TextBox);
-            this.RportSizeFlowLayoutPanel.Controls.Add(this.IpAddressSeparator3Label);
-            this.RportSizeFlowLayoutPanel.Controls.Add(this.IpAddress4TextBox);
-            this.RportSizeFlowLayoutPanel.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.RportSizeFlowLayoutPanel.Location = new System.Drawing.Point(1, 1);
-            this.RportSizeFlowLayoutPanel.Name = "RportSizeFlowLayoutPanel";
-            this.RportSizeFlowLayoutPanel.Size = new System.Drawing.Size(472, 28);
-            this.RportSizeFlowLayoutPanel.TabIndex = 2;
+            this.IpAddressFlowLayoutPanel.Controls.Add(this.IpAddress1TextBox);
+            this.IpAddressFlowLayoutPanel.Controls.Add(this.IpAddressSeparator1Label);
+            this.IpAddressFlowLayoutPanel.Controls.Add(this.IpAddress2TextBox);
+            this.IpAddressFlowLayoutPanel.Controls.Add(this.IpAddressSeparator2Label);
+            this.IpAddressFlowLayoutPanel.Controls.Add(this.IpAddress3TextBox);
+            this.IpAddressFlowLayoutPanel.Controls.Add(this.IpAddressSeparator3Label);
+            this.IpAddressFlowLayoutPanel.Controls.Add(this.IpAddress4TextBox);
+            this.IpAddressFlowLayoutPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.IpAddressFlowLayoutPanel.Location = new System.Drawing.Point(1, 1);
+            this.IpAddressFlowLayoutPanel.Name = "IpAddressFlowLayoutPanel";
+            this.IpAddressFlowLayoutPanel.Size = new System.Drawing.Size(472, 28);
+            this.IpAddressFlowLayoutPanel.TabIndex = 2;
             // 
             // IpAddress1TextBox
             // 
@@ -133,18 +133,18 @@ namespace ReportTool.Controls
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Controls.Add(this.RportSizeFlowLayoutPanel);
+            this.Controls.Add(this.IpAddressFlowLayoutPanel);
             this.Name = "IpAddressControl";
             this.Size = new System.Drawing.Size(474, 30);
-            this.RportSizeFlowLayoutPanel.ResumeLayout(false);
-            this.RportSizeFlowLayoutPanel.PerformLayout();
+            this.IpAddressFlowLayoutPanel.ResumeLayout(false);
+            this.IpAddressFlowLayoutPanel.PerformLayout();
             this.ResumeLayout(false);
 
         }
 
         #endregion
 
-        private System.Windows.Forms.FlowLayoutPanel RportSizeFlowLayoutPanel;
+        private System.Windows.Forms.FlowLayoutPanel IpAddressFlowLayoutPanel;
         private System.Windows.Forms.TextBox IpAddress1TextBox;
         private System.Windows.Forms.Label IpAddressSeparator1Label;
         private System.Windows.Forms.TextBox IpAddress2TextBox;

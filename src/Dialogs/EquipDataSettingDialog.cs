@@ -59,7 +59,7 @@ namespace ReportTool.Dialogs
 
         private void UnitSettingControl_Updated(object sender, EventArgs e)
         {
-            this.CUUnitSettingControl.RefleshListViewItems();
+            this.CUUnitSettingControl.RefreshListViewItems();
         }
 
         protected override bool AcceptValidation()

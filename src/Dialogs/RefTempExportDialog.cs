@@ -23,13 +23,13 @@ namespace ReportTool.Dialogs
 		private ErrorProvider errorProvider1;
 		private TabControl ReportTypeTabControl;
 		private TabPage HourlyTabPage;
-		private Panel CUDataDailyPanel;
+		private Panel HourlyPanel;
 		private ExportSettingControl HourlyExportSettingControl;
 		private TabPage DailyTabPage;
-		private Panel CUDataMonthlyPanel;
+		private Panel DailyPanel;
 		private ExportSettingControl DailyExportSettingControl;
 		private TabPage MonthlyTabPage;
-		private Panel CUDataYearlyPanel;
+		private Panel MonthlyPanel;
 		private ExportSettingControl MonthlyExportSettingControl;
 		private TabErrorProvider ReportTypeTabErrorProvider;
 
@@ -130,13 +130,13 @@ namespace ReportTool.Dialogs
 			this.errorProvider1 = new System.Windows.Forms.ErrorProvider(this.components);
 			this.ReportTypeTabControl = new System.Windows.Forms.TabControl();
 			this.HourlyTabPage = new System.Windows.Forms.TabPage();
-			this.CUDataDailyPanel = new System.Windows.Forms.Panel();
+			this.HourlyPanel = new System.Windows.Forms.Panel();
 			this.HourlyExportSettingControl = new ReportTool.Controls.Templates.ExportSettingControl();
 			this.DailyTabPage = new System.Windows.Forms.TabPage();
-			this.CUDataMonthlyPanel = new System.Windows.Forms.Panel();
+			this.DailyPanel = new System.Windows.Forms.Panel();
 			this.DailyExportSettingControl = new ReportTool.Controls.Templates.ExportSettingControl();
 			this.MonthlyTabPage = new System.Windows.Forms.TabPage();
-			this.CUDataYearlyPanel = new System.Windows.Forms.Panel();
+			this.MonthlyPanel = new System.Windows.Forms.Panel();
 			this.MonthlyExportSettingControl = new ReportTool.Controls.Templates.ExportSettingControl();
 			this.ReportTypeTabErrorProvider = new ReportTool.CustomControls.TabErrorProvider();
 			this.ContentsPanel.SuspendLayout();
@@ -144,11 +144,11 @@ namespace ReportTool.Dialogs
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider1)).BeginInit();
 			this.ReportTypeTabControl.SuspendLayout();
 			this.HourlyTabPage.SuspendLayout();
-			this.CUDataDailyPanel.SuspendLayout();
+			this.HourlyPanel.SuspendLayout();
 			this.DailyTabPage.SuspendLayout();
-			this.CUDataMonthlyPanel.SuspendLayout();
+			this.DailyPanel.SuspendLayout();
 			this.MonthlyTabPage.SuspendLayout();
-			this.CUDataYearlyPanel.SuspendLayout();
+			this.MonthlyPanel.SuspendLayout();
 			this.SuspendLayout();
 			// 
 			// ContentsPanel
@@ -228,7 +228,7 @@ namespace ReportTool.Dialogs
 			// HourlyTabPage
 			// 
 			this.HourlyTabPage.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.HourlyTabPage.Controls.Add(this.CUDataDailyPanel);
+			this.HourlyTabPage.Controls.Add(this.HourlyPanel);
 			this.HourlyTabPage.Font = new System.Drawing.Font("MS UI Gothic", 9F);
 			this.HourlyTabPage.Location = new System.Drawing.Point(4, 29);
 			this.HourlyTabPage.Name = "HourlyTabPage";
@@ -237,14 +237,14 @@ namespace ReportTool.Dialogs
 			this.HourlyTabPage.Text = "時間別";
 			this.HourlyTabPage.UseVisualStyleBackColor = true;
 			// 
-			// CUDataDailyPanel
+			// HourlyPanel
 			// 
-			this.CUDataDailyPanel.Controls.Add(this.HourlyExportSettingControl);
-			this.CUDataDailyPanel.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.CUDataDailyPanel.Location = new System.Drawing.Point(0, 0);
-			this.CUDataDailyPanel.Name = "CUDataDailyPanel";
-			this.CUDataDailyPanel.Size = new System.Drawing.Size(540, 55);
-			this.CUDataDailyPanel.TabIndex = 4;
+			this.HourlyPanel.Controls.Add(this.HourlyExportSettingControl);
+			this.HourlyPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.HourlyPanel.Location = new System.Drawing.Point(0, 0);
+			this.HourlyPanel.Name = "HourlyPanel";
+			this.HourlyPanel.Size = new System.Drawing.Size(540, 55);
+			this.HourlyPanel.TabIndex = 4;
 			// 
 			// HourlyExportSettingControl
 			// 
@@ -263,7 +263,7 @@ namespace ReportTool.Dialogs
 			// DailyTabPage
 			// 
 			this.DailyTabPage.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.DailyTabPage.Controls.Add(this.CUDataMonthlyPanel);
+			this.DailyTabPage.Controls.Add(this.DailyPanel);
 			this.DailyTabPage.Font = new System.Drawing.Font("MS UI Gothic", 9F);
 			this.DailyTabPage.Location = new System.Drawing.Point(4, 29);
 			this.DailyTabPage.Name = "DailyTabPage";
@@ -272,14 +272,14 @@ namespace ReportTool.Dialogs
 			this.DailyTabPage.Text = "日別";
 			this.DailyTabPage.UseVisualStyleBackColor = true;
 			// 
-			// CUDataMonthlyPanel
+			// DailyPanel
 			// 
-			this.CUDataMonthlyPanel.Controls.Add(this.DailyExportSettingControl);
-			this.CUDataMonthlyPanel.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.CUDataMonthlyPanel.Location = new System.Drawing.Point(0, 0);
-			this.CUDataMonthlyPanel.Name = "CUDataMonthlyPanel";
-			this.CUDataMonthlyPanel.Size = new System.Drawing.Size(540, 55);
-			this.CUDataMonthlyPanel.TabIndex = 4;
+			this.DailyPanel.Controls.Add(this.DailyExportSettingControl);
+			this.DailyPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.DailyPanel.Location = new System.Drawing.Point(0, 0);
+			this.DailyPanel.Name = "DailyPanel";
+			this.DailyPanel.Size = new System.Drawing.Size(540, 55);
+			this.DailyPanel.TabIndex = 4;
 			// 
 			// DailyExportSettingControl
 			// 
@@ -298,7 +298,7 @@ namespace ReportTool.Dialogs
 			// MonthlyTabPage
 			// 
 			this.MonthlyTabPage.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.MonthlyTabPage.Controls.Add(this.CUDataYearlyPanel);
+			this.MonthlyTabPage.Controls.Add(this.MonthlyPanel);
 			this.MonthlyTabPage.Font = new System.Drawing.Font("MS UI Gothic", 9F);
 			this.MonthlyTabPage.Location = new System.Drawing.Point(4, 29);
 			this.MonthlyTabPage.Name = "MonthlyTabPage";
@@ -307,14 +307,14 @@ namespace ReportTool.Dialogs
 			this.MonthlyTabPage.Text = "月別";
 			this.MonthlyTabPage.UseVisualStyleBackColor = true;
 			// 
-			// CUDataYearlyPanel
+			// MonthlyPanel
 			// 
-			this.CUDataYearlyPanel.Controls.Add(this.MonthlyExportSettingControl);
-			this.CUDataYearlyPanel.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.CUDataYearlyPanel.Location = new System.Drawing.Point(0, 0);
-			this.CUDataYearlyPanel.Name = "CUDataYearlyPanel";
-			this.CUDataYearlyPanel.Size = new System.Drawing.Size(540, 55);
-			this.CUDataYearlyPanel.TabIndex = 4;
+			this.MonthlyPanel.Controls.Add(this.MonthlyExportSettingControl);
+			this.MonthlyPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.MonthlyPanel.Location = new System.Drawing.Point(0, 0);
+			this.MonthlyPanel.Name = "MonthlyPanel";
+			this.MonthlyPanel.Size = new System.Drawing.Size(540, 55);
+			this.MonthlyPanel.TabIndex = 4;
 			// 
 			// MonthlyExportSettingControl
 			// 
@@ -353,11 +353,11 @@ namespace ReportTool.Dialogs
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider1)).EndInit();
 			this.ReportTypeTabControl.ResumeLayout(false);
 			this.HourlyTabPage.ResumeLayout(false);
-			this.CUDataDailyPanel.ResumeLayout(false);
+			this.HourlyPanel.ResumeLayout(false);
 			this.DailyTabPage.ResumeLayout(false);
-			this.CUDataMonthlyPanel.ResumeLayout(false);
+			this.DailyPanel.ResumeLayout(false);
 			this.MonthlyTabPage.ResumeLayout(false);
-			this.CUDataYearlyPanel.ResumeLayout(false);
+			this.MonthlyPanel.ResumeLayout(false);
 			this.ResumeLayout(false);
 		}
 	}

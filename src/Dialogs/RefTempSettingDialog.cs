@@ -50,7 +50,7 @@ namespace ReportTool.Dialogs
 		private void UnitSettingControl_Updated(object sender, EventArgs e)
 		{
 			//リストを再読み込みする
-			this.UnitSettingControl.RefleshListViewItems();
+			this.UnitSettingControl.RefreshListViewItems();
 		}
 
 		/// <summary>

@@ -115,39 +115,39 @@ namespace ReportTool.Dialogs
             // 0番目のタブ(制御装置型式)設定
             this.AeSettingTab0Control.Ae = this.ConfigurationControl.Value == ConfigurationEnum._50_Only ? AeEnum.EW_50 : AeEnum.AE_200;
             // タブ表示制御
-            var tabControleManager = this._TabControlManager;
+            var tabControlManager = this._TabControlManager;
             switch (this.ConfigurationControl.Value)
             {
                 case ConfigurationEnum._200_Only:
                 case ConfigurationEnum._50_Only:
                     // 1台構成
-                    tabControleManager.SetVisible(this.AeSettingTab0TabPage, true);
-                    tabControleManager.SetVisible(this.AeSettingTab1TabPage, false);
-                    tabControleManager.SetVisible(this.AeSettingTab2TabPage, false);
-                    tabControleManager.SetVisible(this.AeSettingTab3TabPage, false);
-                    tabControleManager.SetVisible(this.AeSettingTab4TabPage, false);
+                    tabControlManager.SetVisible(this.AeSettingTab0TabPage, true);
+                    tabControlManager.SetVisible(this.AeSettingTab1TabPage, false);
+                    tabControlManager.SetVisible(this.AeSettingTab2TabPage, false);
+                    tabControlManager.SetVisible(this.AeSettingTab3TabPage, false);
+                    tabControlManager.SetVisible(this.AeSettingTab4TabPage, false);
                     break;
 
                 case ConfigurationEnum._200_With_50_MNET_ON:
                     // 5台構成(Exp4 : MNET有り)
-                    tabControleManager.SetVisible(this.AeSettingTab0TabPage, true);
-                    tabControleManager.SetVisible(this.AeSettingTab1TabPage, true);
-                    tabControleManager.SetVisible(this.AeSettingTab2TabPage, true);
-                    tabControleManager.SetVisible(this.AeSettingTab3TabPage, true);
-                    tabControleManager.SetVisible(this.AeSettingTab4TabPage, false);
+                    tabControlManager.SetVisible(this.AeSettingTab0TabPage, true);
+                    tabControlManager.SetVisible(this.AeSettingTab1TabPage, true);
+                    tabControlManager.SetVisible(this.AeSettingTab2TabPage, true);
+                    tabControlManager.SetVisible(this.AeSettingTab3TabPage, true);
+                    tabControlManager.SetVisible(this.AeSettingTab4TabPage, false);
                     break;
 
                 case ConfigurationEnum._200_With_50_MNET_OFF:
                     // 5台構成(Exp4 : MNET無し)
-                    tabControleManager.SetVisible(this.AeSettingTab0TabPage, true);
-                    tabControleManager.SetVisible(this.AeSettingTab1TabPage, true);
-                    tabControleManager.SetVisible(this.AeSettingTab2TabPage, true);
-                    tabControleManager.SetVisible(this.AeSettingTab3TabPage, true);
-                    tabControleManager.SetVisible(this.AeSettingTab4TabPage, true);
+                    tabControlManager.SetVisible(this.AeSettingTab0TabPage, true);
+                    tabControlManager.SetVisible(this.AeSettingTab1TabPage, true);
+                    tabControlManager.SetVisible(this.AeSettingTab2TabPage, true);
+                    tabControlManager.SetVisible(this.AeSettingTab3TabPage, true);
+                    tabControlManager.SetVisible(this.AeSettingTab4TabPage, true);
                     break;
             }
             // 0番目のタブ再描画
-            tabControleManager.Refresh();
+            tabControlManager.Refresh();
             // フォーカス設定
             ((Control)sender).Focus();
         }

@@ -597,14 +597,14 @@ namespace ReportTool.Settings
                                                 e.ModelType == conditionSetting.modelType
                                                 );
 
-                                            foreach (XmlNode nodeLauchild in nodeGrand.ChildNodes)
+                                            foreach (XmlNode nodeGreatGrand in nodeGrand.ChildNodes)
                                             {
-                                                if (nodeLauchild.NodeType != XmlNodeType.Element)
+                                                if (nodeGreatGrand.NodeType != XmlNodeType.Element)
                                                 {
                                                     continue;
                                                 }
 
-                                                if (nodeLauchild.Name != "UnitSetting")
+                                                if (nodeGreatGrand.Name != "UnitSetting")
                                                 {
                                                     continue;
                                                 }
@@ -614,7 +614,7 @@ namespace ReportTool.Settings
                                                     ReportForm = conditionSetting.Parent.reportForm,
                                                     ModelType = conditionSetting.modelType,
                                                 };
-                                                setting.Load_Ver1(nodeLauchild);
+                                                setting.Load_Ver1(nodeGreatGrand);
 
                                                 Units.Add(setting);
                                             }

@@ -240,16 +240,16 @@ namespace ReportTool.Settings
 		/// </summary>
 		public bool ReportRefHumidityVisible
 		{
-			get { return (this.VisibleStatus & ReportRefHumidity) > 0; }
+			get { return (this.VisibleStatus & ReportRefHumidityFlag) > 0; }
 			set
 			{
 				if (value)
 				{
-					this.VisibleStatus |= ReportRefHumidity;
+					this.VisibleStatus |= ReportRefHumidityFlag;
 				}
 				else
 				{
-					this.VisibleStatus &= ~ReportRefHumidity;
+					this.VisibleStatus &= ~ReportRefHumidityFlag;
 				}
 			}
 		}
@@ -316,16 +316,16 @@ namespace ReportTool.Settings
 		/// </summary>
 		public bool GraphRefHumidityVisible
 		{
-			get { return (this.VisibleStatus & GraphRefHumidity) > 0; }
+			get { return (this.VisibleStatus & GraphRefHumidityFlag) > 0; }
 			set
 			{
 				if (value)
 				{
-					this.VisibleStatus |= GraphRefHumidity;
+					this.VisibleStatus |= GraphRefHumidityFlag;
 				}
 				else
 				{
-					this.VisibleStatus &= ~GraphRefHumidity;
+					this.VisibleStatus &= ~GraphRefHumidityFlag;
 				}
 			}
 		}
@@ -338,11 +338,11 @@ namespace ReportTool.Settings
 		private const int ReportRefTempFlag = 1 << 0;
 		private const int ReportOutsideTempFlag = 1 << 1;
 		private const int ReportOptionSensorFlag = 1 << 2;
-		private const int ReportRefHumidity = 1 << 3;
+		private const int ReportRefHumidityFlag = 1 << 3;
 		private const int GraphRefTempFlag = 1 << 16;
 		private const int GraphOutsideTempFlag = 1 << 17;
 		private const int GraphOptionSensorFlag = 1 << 18;
-		private const int GraphRefHumidity = 1 << 19;
+		private const int GraphRefHumidityFlag = 1 << 19;
 
 		/// <summary>
 		/// コンストラクタ

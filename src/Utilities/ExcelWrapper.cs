@@ -453,20 +453,20 @@ namespace ReportTool.Utilities
                                                                      null, seriesCollection, null);
                     for (int i = 1; i <= count; i++)
                     {
-                        object temp =
+                        object series =
                             seriesCollection.GetType().InvokeMember("Item", System.Reflection.BindingFlags.InvokeMethod,
                                                                     null, seriesCollection, new object[] { i });
 
                         try
                         {
-                            if (temp.GetType().InvokeMember("Name", System.Reflection.BindingFlags.GetProperty, 
-                                                            null, temp, null).ToString().Contains(item_name))
+                            if (series.GetType().InvokeMember("Name", System.Reflection.BindingFlags.GetProperty, 
+                                                            null, series, null).ToString().Contains(item_name))
                             {
-                                temp.GetType().InvokeMember("AxisGroup", System.Reflection.BindingFlags.SetProperty,
-                                                                         null, temp, new object[] { 2 });
+                                series.GetType().InvokeMember("AxisGroup", System.Reflection.BindingFlags.SetProperty,
+                                                                         null, series, new object[] { 2 });
                             }
                         }
-                        finally { ReleaseComObject(temp); }
+                        finally { ReleaseComObject(series); }
                     }
                 }
                 finally { ReleaseComObject(seriesCollection); }

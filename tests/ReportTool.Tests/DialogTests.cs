@@ -157,7 +157,7 @@ namespace ReportTool.Tests
                 dialog.Show();
                 var units = Field<Controls.Templates.EquipDataUnitSettingControl>(dialog, "CUUnitSettingControl");
                 units.Series.Units.Add(new UnitSetting { ReportForm = ReportFormEnum.EquipData, ModelType = ModelTypeEnum.CU, UnitAddress = new UnitAddress(AeEnum.AE_200, 151), LocationName = "L" });
-                units.RefleshListViewItems();
+                units.RefreshListViewItems();
                 Assert.Single(Field<ListView>(units, "UnitListView").Items);
                 Assert.True(Accept(dialog));
             }

@@ -45,7 +45,7 @@ namespace ReportTool.Controls.Templates
             set
             {
                 _Series = value;
-                RefleshListViewItems();
+                RefreshListViewItems();
             }
         }
 
@@ -103,7 +103,7 @@ namespace ReportTool.Controls.Templates
         /// <summary>
         /// 一覧を系統のユニットで作り直す
         /// </summary>
-        public void RefleshListViewItems()
+        public void RefreshListViewItems()
         {
             UnitListView.BeginUpdate();
             UnitListView.Items.Clear();

@@ -82,32 +82,32 @@ namespace ReportTool.Controls.Templates
             set
             {
                 this._Series = value;
-                DisplaySetting modeSeting = this._Series.Displays.FirstOrDefault(
+                DisplaySetting displaySetting = this._Series.Displays.FirstOrDefault(
                     e => (e.ReportForm == this.ReportForm && e.ModelType == this.ModelType && e.SheetType == this.SheetType));
 
                 switch (this._SheetType)
                 {
                     // データシート
                     case SheetTypeEnum.Data:
-                        this.DisplayItems = modeSeting.DisplayItems;
-                        this.CustomText01 = modeSeting.CustomText["CustomText01"];
-                        this.CustomText02 = modeSeting.CustomText["CustomText02"];
-                        this.CustomText03 = modeSeting.CustomText["CustomText03"];
-                        this.CustomText04 = modeSeting.CustomText["CustomText04"];
+                        this.DisplayItems = displaySetting.DisplayItems;
+                        this.CustomText01 = displaySetting.CustomText["CustomText01"];
+                        this.CustomText02 = displaySetting.CustomText["CustomText02"];
+                        this.CustomText03 = displaySetting.CustomText["CustomText03"];
+                        this.CustomText04 = displaySetting.CustomText["CustomText04"];
                         break;
 
                     // 点検結果シート
                     case SheetTypeEnum.Inspection:
-                        this.CustomText01 = modeSeting.CustomText["CustomText01"];
-                        this.CustomText02 = modeSeting.CustomText["CustomText02"];
-                        this.CustomText03 = modeSeting.CustomText["CustomText03"];
-                        this.CustomText04 = modeSeting.CustomText["CustomText04"];
-                        this.CustomText05 = modeSeting.CustomText["CustomText05"];
-                        this.CustomText06 = modeSeting.CustomText["CustomText06"];
-                        this.CustomText07 = modeSeting.CustomText["CustomText07"];
-                        this.CustomText08 = modeSeting.CustomText["CustomText08"];
-                        this.CustomText09 = modeSeting.CustomText["CustomText09"];
-                        this.CustomText10 = modeSeting.CustomText["CustomText10"];
+                        this.CustomText01 = displaySetting.CustomText["CustomText01"];
+                        this.CustomText02 = displaySetting.CustomText["CustomText02"];
+                        this.CustomText03 = displaySetting.CustomText["CustomText03"];
+                        this.CustomText04 = displaySetting.CustomText["CustomText04"];
+                        this.CustomText05 = displaySetting.CustomText["CustomText05"];
+                        this.CustomText06 = displaySetting.CustomText["CustomText06"];
+                        this.CustomText07 = displaySetting.CustomText["CustomText07"];
+                        this.CustomText08 = displaySetting.CustomText["CustomText08"];
+                        this.CustomText09 = displaySetting.CustomText["CustomText09"];
+                        this.CustomText10 = displaySetting.CustomText["CustomText10"];
                         break;
                 }
             }
@@ -232,31 +232,31 @@ namespace ReportTool.Controls.Templates
 
         public void SetResult()
         {
-            DisplaySetting modeSeting = this._Series.Displays.FirstOrDefault(
+            DisplaySetting displaySetting = this._Series.Displays.FirstOrDefault(
                 e => (e.ReportForm == this.ReportForm && e.ModelType == this.ModelType && e.SheetType == this.SheetType));
             switch (this._SheetType)
             {
                 // データシート
                 case SheetTypeEnum.Data:
-                    modeSeting.DisplayItems = this.DisplayItems;
-                    modeSeting.CustomText["CustomText01"] = this.CustomText01;
-                    modeSeting.CustomText["CustomText02"] = this.CustomText02;
-                    modeSeting.CustomText["CustomText03"] = this.CustomText03;
-                    modeSeting.CustomText["CustomText04"] = this.CustomText04;
+                    displaySetting.DisplayItems = this.DisplayItems;
+                    displaySetting.CustomText["CustomText01"] = this.CustomText01;
+                    displaySetting.CustomText["CustomText02"] = this.CustomText02;
+                    displaySetting.CustomText["CustomText03"] = this.CustomText03;
+                    displaySetting.CustomText["CustomText04"] = this.CustomText04;
                     break;
 
                 // 点検結果シート
                 case SheetTypeEnum.Inspection:
-                    modeSeting.CustomText["CustomText01"] = this.CustomText01;
-                    modeSeting.CustomText["CustomText02"] = this.CustomText02;
-                    modeSeting.CustomText["CustomText03"] = this.CustomText03;
-                    modeSeting.CustomText["CustomText04"] = this.CustomText04;
-                    modeSeting.CustomText["CustomText05"] = this.CustomText05;
-                    modeSeting.CustomText["CustomText06"] = this.CustomText06;
-                    modeSeting.CustomText["CustomText07"] = this.CustomText07;
-                    modeSeting.CustomText["CustomText08"] = this.CustomText08;
-                    modeSeting.CustomText["CustomText09"] = this.CustomText09;
-                    modeSeting.CustomText["CustomText10"] = this.CustomText10;
+                    displaySetting.CustomText["CustomText01"] = this.CustomText01;
+                    displaySetting.CustomText["CustomText02"] = this.CustomText02;
+                    displaySetting.CustomText["CustomText03"] = this.CustomText03;
+                    displaySetting.CustomText["CustomText04"] = this.CustomText04;
+                    displaySetting.CustomText["CustomText05"] = this.CustomText05;
+                    displaySetting.CustomText["CustomText06"] = this.CustomText06;
+                    displaySetting.CustomText["CustomText07"] = this.CustomText07;
+                    displaySetting.CustomText["CustomText08"] = this.CustomText08;
+                    displaySetting.CustomText["CustomText09"] = this.CustomText09;
+                    displaySetting.CustomText["CustomText10"] = this.CustomText10;
                     break;
             }
         }

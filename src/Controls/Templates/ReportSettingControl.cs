@@ -70,16 +70,16 @@ namespace ReportTool.Controls.Templates
             set
             {
                 this._Series = value;
-                var sett = value.Reports.FirstOrDefault(e => e.ReportForm == this.ReportForm
+                var setting = value.Reports.FirstOrDefault(e => e.ReportForm == this.ReportForm
                                                           && e.ModelType == this.ModelType);
 
-                this.Algorithm = sett.Algorithm;
-                this.DfData = sett.DfData;
-                this.StoppedData = sett.StoppedData;
-                this.LowerTemp = sett.LowerTemp;
-                this.UpperTemp = sett.UpperTemp;
-                this.LowerHumidity = sett.LowerHumidity;
-                this.UpperHumidity = sett.UpperHumidity;
+                this.Algorithm = setting.Algorithm;
+                this.DfData = setting.DfData;
+                this.StoppedData = setting.StoppedData;
+                this.LowerTemp = setting.LowerTemp;
+                this.UpperTemp = setting.UpperTemp;
+                this.LowerHumidity = setting.LowerHumidity;
+                this.UpperHumidity = setting.UpperHumidity;
             }
         }
 
@@ -205,22 +205,22 @@ namespace ReportTool.Controls.Templates
         /// </summary>
         public void SetResult()
         {
-            var sett = _Series.Reports.FirstOrDefault(e => e.ReportForm == this.ReportForm
+            var setting = _Series.Reports.FirstOrDefault(e => e.ReportForm == this.ReportForm
                                                         && e.ModelType == this.ModelType);
             switch (this.ReportForm)
             {
                 case ReportFormEnum.RefTemp:
-                    sett.StoppedData = this.StoppedData;
-                    sett.DfData = this.DfData;
-                    sett.Algorithm = this.Algorithm;
-                    sett.LowerTemp = this.LowerTemp;
-                    sett.UpperTemp = this.UpperTemp;
-                    sett.LowerHumidity = this.LowerHumidity;
-                    sett.UpperHumidity = this.UpperHumidity;
+                    setting.StoppedData = this.StoppedData;
+                    setting.DfData = this.DfData;
+                    setting.Algorithm = this.Algorithm;
+                    setting.LowerTemp = this.LowerTemp;
+                    setting.UpperTemp = this.UpperTemp;
+                    setting.LowerHumidity = this.LowerHumidity;
+                    setting.UpperHumidity = this.UpperHumidity;
                     break;
 
                 case ReportFormEnum.EquipData:
-                    sett.StoppedData = this.StoppedData;
+                    setting.StoppedData = this.StoppedData;
                     break;
             }
         }

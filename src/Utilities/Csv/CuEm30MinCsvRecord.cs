@@ -39,25 +39,25 @@ namespace ReportTool.Utilities.Csv
         public int?[] CompressorOperatingFreq { get; private set; }
 
         /// <summary>予告アラーム（アドレス 151-182、0-1）</summary>
-        public int?[] PreArarmLackOfRefrigerant { get; private set; }
+        public int?[] PreAlarmLackOfRefrigerant { get; private set; }
 
         /// <summary>予告アラーム（アドレス 151-182、0-1）</summary>
-        public int?[] PreArarmLiquidBack { get; private set; }
+        public int?[] PreAlarmLiquidBack { get; private set; }
 
         /// <summary>予告アラーム（アドレス 151-182、0-1）</summary>
-        public int?[] PreArarmCloggingCondenser { get; private set; }
+        public int?[] PreAlarmCloggingCondenser { get; private set; }
 
         /// <summary>予告アラーム（アドレス 151-182、0-1）</summary>
-        public int?[] PreArarmShortCycle { get; private set; }
+        public int?[] PreAlarmShortCycle { get; private set; }
 
         /// <summary>予告アラーム（アドレス 151-182、0-1）</summary>
-        public int?[] PreArarmHighAmbientTemp { get; private set; }
+        public int?[] PreAlarmHighAmbientTemp { get; private set; }
 
         /// <summary>予告アラーム（アドレス 151-182、0-1）</summary>
-        public int?[] PreArarmCompOperationTime { get; private set; }
+        public int?[] PreAlarmCompOperationTime { get; private set; }
 
         /// <summary>予告アラーム（アドレス 151-182、0-1）</summary>
-        public int?[] PreArarmSensorTrouble { get; private set; }
+        public int?[] PreAlarmSensorTrouble { get; private set; }
 
         /// <summary>異常レベル（アドレス 151-182、0-5）</summary>
         public int?[] ErrorLevel { get; private set; }
@@ -148,18 +148,18 @@ namespace ReportTool.Utilities.Csv
             switch (item)
             {
                 case EquipDataItemEnum.PreAlarmLackOfRefrigerant:
-                    ret = this.PreArarmLackOfRefrigerant[address - 151];
+                    ret = this.PreAlarmLackOfRefrigerant[address - 151];
                     break;
 
                 case EquipDataItemEnum.PreAlarmOther:
                     ret = new int?[]
                         {
-                            this.PreArarmLiquidBack[address - 151],
-                            this.PreArarmCloggingCondenser[address - 151],
-                            this.PreArarmShortCycle[address - 151],
-                            this.PreArarmHighAmbientTemp[address - 151],
-                            this.PreArarmCompOperationTime[address - 151],
-                            this.PreArarmSensorTrouble[address - 151],
+                            this.PreAlarmLiquidBack[address - 151],
+                            this.PreAlarmCloggingCondenser[address - 151],
+                            this.PreAlarmShortCycle[address - 151],
+                            this.PreAlarmHighAmbientTemp[address - 151],
+                            this.PreAlarmCompOperationTime[address - 151],
+                            this.PreAlarmSensorTrouble[address - 151],
                         }.Max();
                     break;
             }
@@ -198,13 +198,13 @@ namespace ReportTool.Utilities.Csv
             this.TargetEvaporatingTemp = new Single?[COUNT];
             this.TargetCondensingTemp = new Single?[COUNT];
             this.CompressorOperatingFreq = new int?[COUNT];
-            this.PreArarmLackOfRefrigerant = new int?[COUNT];
-            this.PreArarmLiquidBack = new int?[COUNT];
-            this.PreArarmCloggingCondenser = new int?[COUNT];
-            this.PreArarmShortCycle = new int?[COUNT];
-            this.PreArarmHighAmbientTemp = new int?[COUNT];
-            this.PreArarmCompOperationTime = new int?[COUNT];
-            this.PreArarmSensorTrouble = new int?[COUNT];
+            this.PreAlarmLackOfRefrigerant = new int?[COUNT];
+            this.PreAlarmLiquidBack = new int?[COUNT];
+            this.PreAlarmCloggingCondenser = new int?[COUNT];
+            this.PreAlarmShortCycle = new int?[COUNT];
+            this.PreAlarmHighAmbientTemp = new int?[COUNT];
+            this.PreAlarmCompOperationTime = new int?[COUNT];
+            this.PreAlarmSensorTrouble = new int?[COUNT];
             this.ErrorLevel = new int?[COUNT];
             this.ControlMode = new int?[COUNT];
             this.Demand = new int?[COUNT];
@@ -269,25 +269,25 @@ namespace ReportTool.Utilities.Csv
             if (!CastToIntArray(values, 289, 0, 254, record.CompressorOperatingFreq))
             { return null; }
 
-            if (!CastToIntArray(values, 321, new int[] { 0, 1 }, record.PreArarmLackOfRefrigerant))
+            if (!CastToIntArray(values, 321, new int[] { 0, 1 }, record.PreAlarmLackOfRefrigerant))
             { return null; }
 
-            if (!CastToIntArray(values, 353, new int[] { 0, 1 }, record.PreArarmLiquidBack))
+            if (!CastToIntArray(values, 353, new int[] { 0, 1 }, record.PreAlarmLiquidBack))
             { return null; }
 
-            if (!CastToIntArray(values, 385, new int[] { 0, 1 }, record.PreArarmCloggingCondenser))
+            if (!CastToIntArray(values, 385, new int[] { 0, 1 }, record.PreAlarmCloggingCondenser))
             { return null; }
 
-            if (!CastToIntArray(values, 417, new int[] { 0, 1 }, record.PreArarmShortCycle))
+            if (!CastToIntArray(values, 417, new int[] { 0, 1 }, record.PreAlarmShortCycle))
             { return null; }
 
-            if (!CastToIntArray(values, 449, new int[] { 0, 1 }, record.PreArarmHighAmbientTemp))
+            if (!CastToIntArray(values, 449, new int[] { 0, 1 }, record.PreAlarmHighAmbientTemp))
             { return null; }
 
-            if (!CastToIntArray(values, 481, new int[] { 0, 1 }, record.PreArarmCompOperationTime))
+            if (!CastToIntArray(values, 481, new int[] { 0, 1 }, record.PreAlarmCompOperationTime))
             { return null; }
 
-            if (!CastToIntArray(values, 513, new int[] { 0, 1 }, record.PreArarmSensorTrouble))
+            if (!CastToIntArray(values, 513, new int[] { 0, 1 }, record.PreAlarmSensorTrouble))
             { return null; }
 
             if (!CastToIntArray(values, 545, 0, 5, record.ErrorLevel))

@@ -142,7 +142,7 @@ namespace ReportTool.Utilities.DataFetcher
             {
                 var records = _CsvUtil!.Records.Where(e => WherePredicate(e, column));
 
-                var records2 = records
+                var orderedRecords = records
                     .Where(e => ReportType == ReportTypeEnum.Daily || ReportType == ReportTypeEnum.Monthly || e.TimeStamp.Day > 1 || e.TimeStamp.TimeOfDay >= _BaseTime)
                     .Where(e => Report.StoppedData == EnabledEnum.Enabled || !e.IsStopped(address))
                     .OrderBy(e => e.TimeStamp);
@@ -164,7 +164,7 @@ namespace ReportTool.Utilities.DataFetcher
                     {
                         case EquipDataItemEnum.LowPressure:
                         case EquipDataItemEnum.HighPressure:
-                            var pressure = records2.FirstOrDefault(e => e.GetPressure(address, itemEnum).HasValue)?.GetPressure(address, itemEnum);
+                            var pressure = orderedRecords.FirstOrDefault(e => e.GetPressure(address, itemEnum).HasValue)?.GetPressure(address, itemEnum);
                             result[resultIndex] = !pressure.HasValue ? string.Empty : pressure.Value.ToString("#0.000");
                             break;
                         case EquipDataItemEnum.HighPressureSaturationTemp:
@@ -174,11 +174,11 @@ namespace ReportTool.Utilities.DataFetcher
                         case EquipDataItemEnum.OutdoorTemp:
                         case EquipDataItemEnum.TargetEvaporatingTemp:
                         case EquipDataItemEnum.TargetCondensingTemp:
-                            var temp = records2.FirstOrDefault(e => e.GetTemp(address, itemEnum).HasValue)?.GetTemp(address, itemEnum);
+                            var temp = orderedRecords.FirstOrDefault(e => e.GetTemp(address, itemEnum).HasValue)?.GetTemp(address, itemEnum);
                             result[resultIndex] = !temp.HasValue ? string.Empty : temp.Value.ToString("#0.0");
                             break;
                         case EquipDataItemEnum.CompressorOperatingFreq:
-                            var frequency = records2.FirstOrDefault(e => e.GetFrequency(address, itemEnum).HasValue)?.GetFrequency(address, itemEnum);
+                            var frequency = orderedRecords.FirstOrDefault(e => e.GetFrequency(address, itemEnum).HasValue)?.GetFrequency(address, itemEnum);
                             result[resultIndex] = !frequency.HasValue ? string.Empty : frequency.Value.ToString("#0");
                             break;
                         case EquipDataItemEnum.ErrorLevel:

@@ -239,7 +239,7 @@ namespace ReportTool.Utilities.DataFetcher
     /// <summary>
     /// 時間毎の冷媒温度データ取得クラス
     /// </summary>
-    /// <seealso cref="ReportTool.Utilities.DataFetcher.IDataFetcher" />
+    /// <seealso cref="ReportTool.Utilities.DataFetcher.AbstractDataFetcher" />
     public class RefTempHourlyDataFetcher : RefTempDataFetcher
     {
         #region プロパティ(オーバーライド)
@@ -263,7 +263,7 @@ namespace ReportTool.Utilities.DataFetcher
     /// <summary>
     /// 日毎の冷媒温度データ取得クラス
     /// </summary>
-    /// <seealso cref="ReportTool.Utilities.DataFetcher.IDataFetcher" />
+    /// <seealso cref="ReportTool.Utilities.DataFetcher.AbstractDataFetcher" />
     public class RefTempMonthlyDataFetcher : RefTempDataFetcher
     {
         #region プロパティ(オーバーライド)
