@@ -64,13 +64,13 @@ namespace ReportTool.Controls
             get { return this.Value?.ToString() ?? string.Empty; }
             set
             {
-                IPAddress value1 = null;
+                IPAddress address = null;
 
                 // Empty or unparsable text clears all four boxes rather than keeping the previous
                 // address.
-                this.Value = string.IsNullOrEmpty(value) || !IPAddress.TryParse(value, out value1)
+                this.Value = string.IsNullOrEmpty(value) || !IPAddress.TryParse(value, out address)
                         ? null
-                        : value1;
+                        : address;
             }
         }
 

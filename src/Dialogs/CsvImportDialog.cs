@@ -260,8 +260,8 @@ namespace ReportTool.Dialogs
                         // Reached only when both fields hold valid dates, so the nullable
                         // comparison compares real values. Both labels get the message because
                         // either date may be the wrong one.
-                        var message = MessageEnumExt.GetMessage(
-                            MessageEnum.E_CombinationWrong, "取込開始日", "取込終了日");
+                        var message = MessageEnum.E_CombinationWrong.GetMessage(
+                            "取込開始日", "取込終了日");
                         this.errorProvider1.SetError(this.ImportFromLabel, message);
                         this.errorProvider1.SetError(this.ImportToLabel, message);
                         dateValid = false;
@@ -272,8 +272,7 @@ namespace ReportTool.Dialogs
                         // The end may be at most 62 days after the start. From January 1 of a
                         // non-leap year, March 4 equals start + 62 and passes, while March 5
                         // exceeds it and is rejected.
-                        var message = MessageEnumExt.GetMessage(
-                            MessageEnum.E_TermTooLong);
+                        var message = MessageEnum.E_TermTooLong.GetMessage();
                         this.errorProvider1.SetError(this.ImportFromLabel, message);
                         this.errorProvider1.SetError(this.ImportToLabel, message);
                         dateValid = false;

@@ -84,7 +84,7 @@ namespace ReportTool.Dialogs
 			}                                                     
 			if (!valid1)          
 			{                     
-				ReportTypeTabErrorProvider.SetError(ReportTypeTabControl.SelectedIndex, MessageEnumExt.GetMessage(MessageEnum.E_InputHasWrong));
+				ReportTypeTabErrorProvider.SetError(ReportTypeTabControl.SelectedIndex, MessageEnum.E_InputHasWrong.GetMessage());
 			}                     
 
 			//全体のvalidを更新

@@ -20,8 +20,7 @@ namespace ReportTool.Enums
 		public static string GetMessage(this MessageEnum message, params string[] args)
 		{
 			var format = MessageResource.ResourceManager.GetString(message.ToString());
-			object[] a = args;
-			return string.Format(format, a);
+			return string.Format(format, args);
 		}
 	}
 }

@@ -347,7 +347,7 @@ namespace ReportTool.Settings
 		/// <summary>
 		/// コンストラクタ
 		/// </summary>
-		public UnitSetting() : base()
+		public UnitSetting()
 		{
 			// Every instance starts from the Clear defaults, so only ReportRefTempVisible is on
 			// and IsExport is true.

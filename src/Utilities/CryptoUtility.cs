@@ -55,10 +55,8 @@ namespace ReportTool.Utilities
             rm.FeedbackSize = 128;
             rm.Mode = CipherMode.CBC;
             rm.Padding = PaddingMode.PKCS7;
-            Rfc2898DeriveBytes rfcDb = new Rfc2898DeriveBytes(password,
-                                                Encoding.ASCII.GetBytes(password.PadRight(8)));
-            rfcDb.IterationCount = 1000;
-            using (Rfc2898DeriveBytes rdb = rfcDb)
+            using (Rfc2898DeriveBytes rdb = new Rfc2898DeriveBytes(password,
+                                                Encoding.ASCII.GetBytes(password.PadRight(8))) { IterationCount = 1000 })
             {
                 rm.Key = rdb.GetBytes(rm.KeySize / 8);
                 rm.IV = rdb.GetBytes(rm.BlockSize / 8);

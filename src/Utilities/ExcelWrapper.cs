@@ -606,7 +606,7 @@ namespace ReportTool.Utilities
         public class ExcelNotInstalledException: Exception
         {
             public ExcelNotInstalledException(Exception innerException):
-                base(MessageEnumExt.GetMessage(MessageEnum.E_ExcelNotInstalled), innerException)
+                base(MessageEnum.E_ExcelNotInstalled.GetMessage(), innerException)
             {
             }
         }
@@ -614,7 +614,7 @@ namespace ReportTool.Utilities
         public class ExcelVersionNotSupportException : Exception
         {
             public ExcelVersionNotSupportException(Exception innerException) :
-                base(MessageEnumExt.GetMessage(MessageEnum.E_ExcelVersionNotSupport), innerException)
+                base(MessageEnum.E_ExcelVersionNotSupport.GetMessage(), innerException)
             {
             }
         }

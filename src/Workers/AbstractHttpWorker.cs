@@ -38,12 +38,12 @@ namespace ReportTool.Workers
         /// <param name="getAe">対象機器のAEの種類を返す関数</param>
         protected void ConnectionTest(DoWorkEventArgs e, List<ControllerSetting> targetList, Func<ControllerSetting, AeEnum> getAe)
         {
-            var createTask = new Func<int, Task>(_ =>
+            var createTask = new Func<int, Task>(index =>
             {
                 return Task.Factory.StartNew(() =>
                 {
                     // 対象機器
-                    var target = targetList[_];
+                    var target = targetList[index];
 
                     // AEの種類
                     var ae = getAe(target);

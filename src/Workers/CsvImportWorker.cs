@@ -433,17 +433,17 @@ namespace ReportTool.Workers
         /// <param name="requestId">取込開始リクエストごとのID</param>
         private void StartImport(DoWorkEventArgs e, List<ControllerSetting> targetList, int[] requestId)
         {
-            var createTask = new Func<int, Task>(_ =>
+            var createTask = new Func<int, Task>(index =>
             {
                 return Task.Factory.StartNew(() =>
                 {
                     // 対象機器のIPアドレス
-                    var ip = IPAddress.Parse(targetList[_].IpAddress);
+                    var ip = IPAddress.Parse(targetList[index].IpAddress);
 
                     try
                     {
                         // 送信情報（リクエスト）
-                        SendStartCommand(e, ip, out requestId[_]);
+                        SendStartCommand(e, ip, out requestId[index]);
                     }
                     catch (Exception ex)
                     {
@@ -480,12 +480,12 @@ namespace ReportTool.Workers
         /// <param name="isLastDay">取込対象期間の最終日フラグ</param>
         private void ImportFile(DoWorkEventArgs e, List<ControllerSetting> targetList, int[] requestId, CreateCommand.DataTypeEnum dataType, CreateCommand.UnitTypeEnum unitType, DateTime date, DateTime endDate, bool isLastDay)
         {
-            var createTask = new Func<int, CreateCommand.DataTypeEnum, CreateCommand.UnitTypeEnum, Task>((_, _dataType, _unitType) =>
+            var createTask = new Func<int, CreateCommand.DataTypeEnum, CreateCommand.UnitTypeEnum, Task>((index, _dataType, _unitType) =>
             {
                 return Task.Factory.StartNew(() =>
                 {
                     // 対象機器
-                    var controller = targetList[_];
+                    var controller = targetList[index];
 
                     // 対象機器のIPアドレス
                     var ip = IPAddress.Parse(controller.IpAddress);
@@ -496,7 +496,7 @@ namespace ReportTool.Workers
                         var fileIdList = new Dictionary<FileTypeEnum, int>();
 
                         // 送信情報（ファイル作成）
-                        if (!SendCreateCommand(e, ip, requestId[_], _dataType, _unitType, date, endDate, fileIdList))
+                        if (!SendCreateCommand(e, ip, requestId[index], _dataType, _unitType, date, endDate, fileIdList))
                         {
                             // 処理を抜ける
                             return;
@@ -545,8 +545,8 @@ namespace ReportTool.Workers
                 });
             });
 
-            var createAe30minTask = new Func<int, Task>(_ => createTask.Invoke(_, dataType, unitType));
-            var createRef5minTask = new Func<int, Task>(_ => createTask.Invoke(_, CreateCommand.DataTypeEnum._5Min, CreateCommand.UnitTypeEnum.IC));
+            var createAe30minTask = new Func<int, Task>(index => createTask.Invoke(index, dataType, unitType));
+            var createRef5minTask = new Func<int, Task>(index => createTask.Invoke(index, CreateCommand.DataTypeEnum._5Min, CreateCommand.UnitTypeEnum.IC));
 
             var taskList = new List<Task>();
 
@@ -587,19 +587,19 @@ namespace ReportTool.Workers
         /// <param name="requestId">取込開始リクエストごとのID</param>
         private void CompleteImport(DoWorkEventArgs e, List<ControllerSetting> targetList, int[] requestId)
         {
-            var createTask = new Func<int, Task>(_ =>
+            var createTask = new Func<int, Task>(index =>
             {
                 return Task.Factory.StartNew(() =>
                 {
                     // 対象機器のIPアドレス
-                    var ip = IPAddress.Parse(targetList[_].IpAddress);
+                    var ip = IPAddress.Parse(targetList[index].IpAddress);
 
                     try
                     {
-                        if (requestId[_] > 0)
+                        if (requestId[index] > 0)
                         {
                             // 終了リクエスト
-                            SendCompleteCommand(e, ip, requestId[_]);
+                            SendCompleteCommand(e, ip, requestId[index]);
                         }
                     }
                     catch (Exception ex)

@@ -17,23 +17,23 @@ namespace ReportTool.Utilities.Csv
 
         public virtual float? GetCoolSetTemp(int address) => null;
 
-        public virtual float? GetHeatSetTemp(int address) => (float?)null;
+        public virtual float? GetHeatSetTemp(int address) => null;
 
         public virtual int? GetSetHumidity(int address) => null;
 
-        public virtual float? GetTemp(int address, RefTempItemEnum item) => (float?)null;
+        public virtual float? GetTemp(int address, RefTempItemEnum item) => null;
 
-        public virtual int? GetHumidity(int address, RefTempItemEnum item) => (int?)null;
+        public virtual int? GetHumidity(int address, RefTempItemEnum item) => null;
 
-        public virtual float? GetPressure(int address, EquipDataItemEnum item) => (float?)null;
+        public virtual float? GetPressure(int address, EquipDataItemEnum item) => null;
 
-        public virtual float? GetTemp(int address, EquipDataItemEnum item) => (float?)null;
+        public virtual float? GetTemp(int address, EquipDataItemEnum item) => null;
 
-        public virtual int? GetFrequency(int address, EquipDataItemEnum item) => (int?)null;
+        public virtual int? GetFrequency(int address, EquipDataItemEnum item) => null;
 
-        public virtual int? GetLevel(int address, EquipDataItemEnum item) => (int?)null;
+        public virtual int? GetLevel(int address, EquipDataItemEnum item) => null;
 
-        public virtual bool? GetPreAlarm(int address, EquipDataItemEnum item) => (bool?)null;
+        public virtual bool? GetPreAlarm(int address, EquipDataItemEnum item) => null;
 
         public virtual bool IsStopped(int address) => false;
 

@@ -140,7 +140,7 @@ namespace ReportTool.Utilities.DataFetcher
 
             for (var column = 0; column < _Columns; column++)
             {
-                var records = _CsvUtil!.Records.Where(e => WherePredicate(e, column));
+                var records = _CsvUtil.Records.Where(e => WherePredicate(e, column));
 
                 var orderedRecords = records
                     .Where(e => ReportType == ReportTypeEnum.Daily || ReportType == ReportTypeEnum.Monthly || e.TimeStamp.Day > 1 || e.TimeStamp.TimeOfDay >= _BaseTime)

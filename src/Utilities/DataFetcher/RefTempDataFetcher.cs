@@ -246,15 +246,15 @@ namespace ReportTool.Utilities.DataFetcher
 
         /// <summary>セット温度を取得する条件</summary>
         protected override Func<AbstractCsvRecord, bool> SetTempWherePredicate
-            => new Func<AbstractCsvRecord, bool>(e =>
+            => e =>
                        DateTimeUtility.CheckRange(
                            e.TimeStamp,
                            Export.ExportDateTime,
-                           Export.ExportDateTime.AddHours(2).AddSeconds(-1)));
+                           Export.ExportDateTime.AddHours(2).AddSeconds(-1));
 
         /// <summary>温度を取得する条件</summary>
         protected override Func<AbstractCsvRecord, int, bool> TempWherePredicate
-            => new Func<AbstractCsvRecord, int, bool>((e, counter) => e.TimeStamp == Export.ExportDateTime.AddMinutes(counter * 5));
+            => (e, counter) => e.TimeStamp == Export.ExportDateTime.AddMinutes(counter * 5);
         #endregion
     }
     #endregion
@@ -270,15 +270,15 @@ namespace ReportTool.Utilities.DataFetcher
 
         /// <summary>セット温度を取得する条件</summary>
         protected override Func<AbstractCsvRecord, bool> SetTempWherePredicate
-            => new Func<AbstractCsvRecord, bool>(e =>
+            => e =>
                        DateTimeUtility.CheckRange(
                            e.TimeStamp,
                            Export.ExportDateTime.Date.Add(_BaseTime),
-                           Export.ExportDateTime.Date.AddDays(1).AddSeconds(-1)));
+                           Export.ExportDateTime.Date.AddDays(1).AddSeconds(-1));
 
         /// <summary>温度を取得する条件</summary>
         protected override Func<AbstractCsvRecord, int, bool> TempWherePredicate
-           => new Func<AbstractCsvRecord, int, bool>((e, counter) => e.TimeStamp.Date == Export.ExportDateTime.Date.AddDays(counter));
+           => (e, counter) => e.TimeStamp.Date == Export.ExportDateTime.Date.AddDays(counter);
         #endregion
     }
     #endregion
