@@ -262,29 +262,27 @@ namespace ReportTool.Dialogs
                 }
             }
 
-            List<UnitSetting> _ReportUnitList = _Series.Units.Where(x => x.ReportForm == ReportFormEnum.EquipData).ToList();
+            List<UnitSetting> reportUnits = _Series.Units.Where(x => x.ReportForm == ReportFormEnum.EquipData).ToList();
 
-            LocationNameTextBox.AutoCompleteCustomSource.AddRange(_ReportUnitList.Select(x => x.LocationName).ToArray());
-            EquipMakerTextBox.AutoCompleteCustomSource.AddRange(_ReportUnitList.Select(x => x.EquipMaker).ToArray());
-            EquipNameTextBox.AutoCompleteCustomSource.AddRange(_ReportUnitList.Select(x => x.EquipName).ToArray());
-            DeclaredPowerTextBox.AutoCompleteCustomSource.AddRange(_ReportUnitList.Select(x => x.DeclaredPower).ToArray());
-            ModelTextBox.AutoCompleteCustomSource.AddRange(_ReportUnitList.Select(x => x.Model).ToArray());
-            FreonTypeTextBox.AutoCompleteCustomSource.AddRange(_ReportUnitList.Select(x => x.FreonType).ToArray());
+            LocationNameTextBox.AutoCompleteCustomSource.AddRange(reportUnits.Select(x => x.LocationName).ToArray());
+            EquipMakerTextBox.AutoCompleteCustomSource.AddRange(reportUnits.Select(x => x.EquipMaker).ToArray());
+            EquipNameTextBox.AutoCompleteCustomSource.AddRange(reportUnits.Select(x => x.EquipName).ToArray());
+            DeclaredPowerTextBox.AutoCompleteCustomSource.AddRange(reportUnits.Select(x => x.DeclaredPower).ToArray());
+            ModelTextBox.AutoCompleteCustomSource.AddRange(reportUnits.Select(x => x.Model).ToArray());
+            FreonTypeTextBox.AutoCompleteCustomSource.AddRange(reportUnits.Select(x => x.FreonType).ToArray());
 
             if (_OpenMode != DialogOpenModeEnum.Add)
             {
-                var units = _Unit;
-
-                LocationId = units.LocationId;
-                LocationName = units.LocationName;
-                UnitAddress = units.UnitAddress;
-                EquipMaker = units.EquipMaker;
-                EquipName = units.EquipName;
-                DeclaredPower = units.DeclaredPower;
-                Model = units.Model;
-                FreonType = units.FreonType;
-                InstallationDate = units.InstallationDate;
-                IsExport = units.IsExport;
+                LocationId = _Unit.LocationId;
+                LocationName = _Unit.LocationName;
+                UnitAddress = _Unit.UnitAddress;
+                EquipMaker = _Unit.EquipMaker;
+                EquipName = _Unit.EquipName;
+                DeclaredPower = _Unit.DeclaredPower;
+                Model = _Unit.Model;
+                FreonType = _Unit.FreonType;
+                InstallationDate = _Unit.InstallationDate;
+                IsExport = _Unit.IsExport;
             }
             else
             {
@@ -314,12 +312,12 @@ namespace ReportTool.Dialogs
         /// <param name="e">イベント データを格納している EventArgs。</param>
         private void LocationIdTextBox_Validated(object sender, EventArgs e)
         {
-            if (!int.TryParse(LocationIdTextBox.Text, out int vLocationId))
+            if (!int.TryParse(LocationIdTextBox.Text, out int locationId))
             {
                 return;
             }
 
-            var unit = _Series.Units.FirstOrDefault(s => s.ReportForm == ReportFormEnum.EquipData && s.LocationId == vLocationId);
+            var unit = _Series.Units.FirstOrDefault(s => s.ReportForm == ReportFormEnum.EquipData && s.LocationId == locationId);
 
             if (unit != null)
             {
@@ -420,18 +418,16 @@ namespace ReportTool.Dialogs
         {
             base.SetResult();
 
-            var units = _Unit;
-
-            units.LocationId = LocationId;
-            units.LocationName = LocationName;
-            units.UnitAddress = UnitAddress;
-            units.EquipMaker = EquipMaker;
-            units.EquipName = EquipName;
-            units.DeclaredPower = DeclaredPower;
-            units.Model = Model;
-            units.FreonType = FreonType;
-            units.InstallationDate = InstallationDate;
-            units.IsExport = IsExport;
+            _Unit.LocationId = LocationId;
+            _Unit.LocationName = LocationName;
+            _Unit.UnitAddress = UnitAddress;
+            _Unit.EquipMaker = EquipMaker;
+            _Unit.EquipName = EquipName;
+            _Unit.DeclaredPower = DeclaredPower;
+            _Unit.Model = Model;
+            _Unit.FreonType = FreonType;
+            _Unit.InstallationDate = InstallationDate;
+            _Unit.IsExport = IsExport;
 
             _Series.Units.Where(e => e.ReportForm == ReportFormEnum.EquipData && e.LocationId == LocationId).ToList().ForEach(e => e.LocationName = LocationName);
         }

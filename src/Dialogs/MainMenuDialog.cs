@@ -35,7 +35,7 @@ namespace ReportTool.Dialogs
         private IContainer components;
 
         private MenuStrip MainDialogMenuStrip;
-        private ToolStripMenuItem FileToolStripMenuItem1;
+        private ToolStripMenuItem FileToolStripMenuItem;
         private ToolStripMenuItem ExitToolStripMenuItem;
 
         private ToolStripMenuItem HelpToolStripMenuItem;
@@ -71,7 +71,7 @@ namespace ReportTool.Dialogs
         private ToolStripSeparator SeriesToolStripSeparator;
         private ToolStripMenuItem SeriesManagementToolStripMenuItem;
         private ToolStripMenuItem EnvironmentSettingToolStripMenuItem;
-        private ToolStripSeparator FileToolStripSeparator2;
+        private ToolStripSeparator FileToolStripSeparator;
 
         /// <summary>
         /// 現在系統キー。
@@ -747,9 +747,9 @@ namespace ReportTool.Dialogs
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainMenuDialog));
             MainDialogMenuStrip = new MenuStrip();
-            FileToolStripMenuItem1 = new ToolStripMenuItem();
+            FileToolStripMenuItem = new ToolStripMenuItem();
             EnvironmentSettingToolStripMenuItem = new ToolStripMenuItem();
-            FileToolStripSeparator2 = new ToolStripSeparator();
+            FileToolStripSeparator = new ToolStripSeparator();
             ExitToolStripMenuItem = new ToolStripMenuItem();
             SeriesToolStripMenuItem = new ToolStripMenuItem();
             SeriesToolStripSeparator = new ToolStripSeparator();
@@ -782,7 +782,7 @@ namespace ReportTool.Dialogs
             // 
             // MainDialogMenuStrip
             // 
-            MainDialogMenuStrip.Items.AddRange(new ToolStripItem[] { FileToolStripMenuItem1, SeriesToolStripMenuItem, HelpToolStripMenuItem });
+            MainDialogMenuStrip.Items.AddRange(new ToolStripItem[] { FileToolStripMenuItem, SeriesToolStripMenuItem, HelpToolStripMenuItem });
             MainDialogMenuStrip.Location = new Point(0, 0);
             MainDialogMenuStrip.Name = "MainDialogMenuStrip";
             MainDialogMenuStrip.Padding = new Padding(4, 2, 0, 2);
@@ -790,12 +790,12 @@ namespace ReportTool.Dialogs
             MainDialogMenuStrip.TabIndex = 6;
             MainDialogMenuStrip.Text = "menuStrip1";
             // 
-            // FileToolStripMenuItem1
+            // FileToolStripMenuItem
             // 
-            FileToolStripMenuItem1.DropDownItems.AddRange(new ToolStripItem[] { EnvironmentSettingToolStripMenuItem, FileToolStripSeparator2, ExitToolStripMenuItem });
-            FileToolStripMenuItem1.Name = "FileToolStripMenuItem1";
-            FileToolStripMenuItem1.Size = new Size(70, 20);
-            FileToolStripMenuItem1.Text = "ファイル (&F)";
+            FileToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { EnvironmentSettingToolStripMenuItem, FileToolStripSeparator, ExitToolStripMenuItem });
+            FileToolStripMenuItem.Name = "FileToolStripMenuItem";
+            FileToolStripMenuItem.Size = new Size(70, 20);
+            FileToolStripMenuItem.Text = "ファイル (&F)";
             // 
             // EnvironmentSettingToolStripMenuItem
             // 
@@ -804,10 +804,10 @@ namespace ReportTool.Dialogs
             EnvironmentSettingToolStripMenuItem.Text = "環境設定";
             EnvironmentSettingToolStripMenuItem.Click += EnvironmentSettingToolStripMenuItem_Click;
             // 
-            // FileToolStripSeparator2
+            // FileToolStripSeparator
             // 
-            FileToolStripSeparator2.Name = "FileToolStripSeparator2";
-            FileToolStripSeparator2.Size = new Size(119, 6);
+            FileToolStripSeparator.Name = "FileToolStripSeparator";
+            FileToolStripSeparator.Size = new Size(119, 6);
             // 
             // ExitToolStripMenuItem
             // 

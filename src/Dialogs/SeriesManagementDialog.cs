@@ -283,7 +283,7 @@ namespace ReportTool.Dialogs
         #region Windows フォーム デザイナーで生成されたコード
         private Panel SeriesPanel;
         private ListView SeriesListView;
-        private ColumnHeader SeriesListView_ColumnHeader1;
+        private ColumnHeader SeriesNameColumnHeader;
         private FlowLayoutPanel SeriesFlowLayoutPanel;
         private Button AddButton;
         private Button EditButton;
@@ -301,7 +301,7 @@ namespace ReportTool.Dialogs
             var resources = new System.ComponentModel.ComponentResourceManager(typeof(SeriesManagementDialog));
             this.SeriesPanel = new System.Windows.Forms.Panel();
             this.SeriesListView = new System.Windows.Forms.ListView();
-            this.SeriesListView_ColumnHeader1 = new System.Windows.Forms.ColumnHeader();
+            this.SeriesNameColumnHeader = new System.Windows.Forms.ColumnHeader();
             this.panel1 = new System.Windows.Forms.Panel();
             this.DownButton = new System.Windows.Forms.Button();
             this.UpButton = new System.Windows.Forms.Button();
@@ -337,7 +337,7 @@ namespace ReportTool.Dialogs
             // SeriesListView
             // 
             this.SeriesListView.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
-            this.SeriesListView_ColumnHeader1});
+            this.SeriesNameColumnHeader});
             this.SeriesListView.Dock = System.Windows.Forms.DockStyle.Fill;
             this.SeriesListView.FullRowSelect = true;
             this.SeriesListView.GridLines = true;
@@ -351,10 +351,10 @@ namespace ReportTool.Dialogs
             this.SeriesListView.View = System.Windows.Forms.View.Details;
             this.SeriesListView.DoubleClick += new System.EventHandler(this.SeriesListView_DoubleClick);
             // 
-            // SeriesListView_ColumnHeader1
+            // SeriesNameColumnHeader
             // 
-            this.SeriesListView_ColumnHeader1.Text = "系統名";
-            this.SeriesListView_ColumnHeader1.Width = 300;
+            this.SeriesNameColumnHeader.Text = "系統名";
+            this.SeriesNameColumnHeader.Width = 300;
             // 
             // panel1
             // 

@@ -50,12 +50,12 @@ namespace ReportTool.Settings
         /// <summary>
         /// コピーコンストラクタ
         /// </summary>
-        /// <param name="enviroment"></param>
-        protected EnvironmentSetting(EnvironmentSetting enviroment)
+        /// <param name="environment"></param>
+        protected EnvironmentSetting(EnvironmentSetting environment)
             : this()
         {
-            CsvRootPath = enviroment.CsvRootPath;
-            RefTempGraphMaxCount = enviroment.RefTempGraphMaxCount;
+            CsvRootPath = environment.CsvRootPath;
+            RefTempGraphMaxCount = environment.RefTempGraphMaxCount;
         }
         #endregion
 

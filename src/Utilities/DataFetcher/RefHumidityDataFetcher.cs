@@ -83,9 +83,9 @@ namespace ReportTool.Utilities.DataFetcher {
             if (this._CsvUtil == null) {
                 return data;
             }
-            Int32? sethumi;
-            this.FetchSetHumidity(unit.UnitAddress.Address, out sethumi);
-            data[5] = sethumi.HasValue ? sethumi.Value.ToString() : String.Empty;
+            Int32? setHumidity;
+            this.FetchSetHumidity(unit.UnitAddress.Address, out setHumidity);
+            data[5] = setHumidity.HasValue ? setHumidity.Value.ToString() : String.Empty;
 
             for (Int32 counter = 0; counter < this._Columns; counter++) {
                 Int32? humidity;
@@ -99,14 +99,14 @@ namespace ReportTool.Utilities.DataFetcher {
 		/// 設定湿度の規定値を取得します。
 		/// </summary>
 		/// <param name="address">ユニットアドレス。</param>
-		/// <param name="sethumi">設定湿度。</param>
-		private void FetchSetHumidity(Int32 address, out System.Nullable<Int32> sethumi)
+		/// <param name="setHumidity">設定湿度。</param>
+		private void FetchSetHumidity(Int32 address, out Int32? setHumidity)
         {
-            sethumi = null;
+            setHumidity = null;
             var setHumidityList = this._CsvUtil.Records.Where(this.SetTempWherePredicate).Where(e => this.Report.StoppedData == EnabledEnum.Enabled || !e.IsStopped(address)).Where(e => this.Report.DfData == EnabledEnum.Enabled || !e.IsDf(address)).OrderBy(e => e.TimeStamp);
             if (setHumidityList != null)
             {
-                sethumi = setHumidityList.Select(e => e.GetSetHumidity(address)).FirstOrDefault(e => e.HasValue);
+                setHumidity = setHumidityList.Select(e => e.GetSetHumidity(address)).FirstOrDefault(e => e.HasValue);
             }
         }
 
