@@ -53,8 +53,8 @@ namespace ReportTool.Dialogs
             this.CUDataSheetDisplaySettingControl.Series = series;
             this.CUInspectionSheetDisplaySettingControl.Series = series;
 
-            var series2 = (SeriesSetting)series.Clone();
-            this.CUUnitSettingControl.Series = series2;
+            var clone = (SeriesSetting)series.Clone();
+            this.CUUnitSettingControl.Series = clone;
         }
 
         private void UnitSettingControl_Updated(object sender, EventArgs e)

@@ -65,11 +65,11 @@ namespace ReportTool.Workers
         /// <summary>
         /// コンストラクタ
         /// </summary>
-        /// <param name="enviroment">システム環境設定情報</param>
+        /// <param name="environment">システム環境設定情報</param>
         /// <param name="series">予定情報</param>
-        public CsvImportWorker(EnvironmentSetting enviroment, SeriesSetting series) : this()
+        public CsvImportWorker(EnvironmentSetting environment, SeriesSetting series) : this()
         {
-            Environment = enviroment;
+            Environment = environment;
             Series = series;
         }
         /// <summary>
@@ -303,13 +303,13 @@ namespace ReportTool.Workers
         /// </summary>
         private void ImportFromLAN(DoWorkEventArgs e)
         {
-            var targetList = Series.Controllers.Where(ex =>
+            var targetList = Series.Controllers.Where(c =>
             {
-                return !string.IsNullOrEmpty(ex.IpAddress)
-                    && !string.IsNullOrEmpty(ex.UserName)
-                    && !string.IsNullOrEmpty(ex.Password)
-                    && !string.IsNullOrEmpty(ex.SerialNoH)
-                    && !string.IsNullOrEmpty(ex.SerialNoL);
+                return !string.IsNullOrEmpty(c.IpAddress)
+                    && !string.IsNullOrEmpty(c.UserName)
+                    && !string.IsNullOrEmpty(c.Password)
+                    && !string.IsNullOrEmpty(c.SerialNoH)
+                    && !string.IsNullOrEmpty(c.SerialNoL);
             }).ToList();
 
             
